@@ -1,0 +1,323 @@
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using Spark.External;
+
+namespace Spark
+{
+	public sealed partial class HTTPLoader : EventDispatcher
+	{
+		/// <summary>
+		/// Struct, so a copy taken from a dictionary must be stored back for changes to stick.
+		/// </summary>
+		private struct LoadItem
+		{
+			public int retry;
+			public string fileName;
+			public string fileUrl;
+		}
+
+		private delegate void DoProgress(int id, int loaded, int total);
+		private delegate void DoSuccess(int id, int total);
+		private delegate void DoFailure(int id);
+		
+		private bool _running;
+		private int _threadId;
+		private int _threadCount;
+		private int _errorCount;
+		private int _requestLoaded;
+		private int _requestTotal;
+		private int _bytesLoaded;
+		private int _bytesTotal;
+		/// <summary>
+		/// Synchronized because Load enqueues from the caller while worker threads dequeue and
+		/// retries re-enqueue.
+		/// </summary>
+		private Queue _queues = Queue.Synchronized(new Queue());
+		/// <summary>
+		/// Guards the per-thread progress and loading-item dictionaries and the request counters
+		/// changed in callbacks.
+		/// </summary>
+		private readonly object _sync = new object();
+		/// <summary>
+		/// Keyed by worker thread id; bytes received for that thread's current file.
+		/// </summary>
+		private Dictionary<int, int> _progressLoaded = new Dictionary<int, int>();
+		private Dictionary<int, int> _progressTotal = new Dictionary<int, int>();
+		private Dictionary<int, LoadItem> _loadingItems = new Dictionary<int, LoadItem>();
+
+		public int threadCount
+		{
+			get { return _threadCount; }
+			set { _threadCount = value; }
+		}
+
+		public int errorCount
+		{
+			get { return _errorCount; }
+		}
+
+		public int requestLoaded
+		{
+			get { return _requestLoaded; }
+		}
+
+		public int requestTotal
+		{
+			get { return _requestTotal; }
+		}
+
+		public int bytesLoaded
+		{
+			get { return _bytesLoaded; }
+		}
+
+		public int bytesTotal
+		{
+			get { return _bytesTotal; }
+		}
+
+		public bool running
+		{
+			get { return _running; }
+		}
+
+		public HTTPLoader(int threadCount)
+		{
+			_threadCount = threadCount;
+		}
+
+		/// <summary>
+		/// Items whose derived name is null or empty are skipped and not counted in requestTotal.
+		/// </summary>
+		public void Load(string url, int retryTimes = 0)
+		{
+			var name = GetLoadName(url);
+			if (!string.IsNullOrEmpty(name))
+			{
+				var path = GetFileFullPath(name);
+				FileUtil.MakeDirs(path, true); _queues.Enqueue(new LoadItem
+				                                                {
+					retry = retryTimes,
+					fileName = path,
+					fileUrl = url
+				});
+				_requestTotal += 1;
+			}
+		}
+		
+		/// <summary>
+		/// Resets counters, including requestTotal, so items loaded before Start are no longer
+		/// counted in it.
+		/// </summary>
+		public void Start()
+		{
+			_errorCount = 0;
+			_requestLoaded = 0;
+			_requestTotal = 0;
+			_bytesLoaded = 0;
+			_bytesTotal = 0;
+			_running = true;
+			for (var i = 0; i < _threadCount; i++)
+			{
+				// Ids keep increasing across Start calls, so a restarted loader never reuses a
+				// thread id.
+				var threadId = _threadId += 1;
+				System.Threading.ThreadPool.QueueUserWorkItem(state => _WorkerThread(
+					threadId,
+				    _OnProgress,
+				    _OnSuccess,
+				    _OnFailure
+				));
+			}
+		}
+		
+		public void Stop()
+		{
+			_running = false;
+			// Marks all requests as accounted for so requestLoaded equals requestTotal after a
+			// stop.
+			_requestLoaded = _requestTotal;
+			lock (_sync)
+			{
+				foreach (var item in _loadingItems)
+				{
+					var writer = item.Value;
+					if (!System.IO.File.Exists(writer.fileName)) continue;
+					FileUtil.WriteBytes(writer.fileName, null);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Polls the queue until _running is false; an empty queue makes the loop spin rather than
+		/// wait.
+		/// </summary>
+		private void _WorkerThread(int threadId, DoProgress progress, DoSuccess success, DoFailure failure)
+		{
+			do
+			{
+				if (_queues.Count <= 0) continue;
+				LoadItem item;
+				try
+				{
+					// Dequeue can still throw when another worker takes the last item after the
+					// Count check.
+					item = (LoadItem) _queues.Dequeue();
+				}
+				catch (System.InvalidOperationException)
+				{
+					continue;
+				}
+				var stream = null as Stream;
+				var rsp = null as WebResponse;
+				try
+				{
+					lock (_sync)
+					{
+						// Records the item so a failure can re-enqueue it and Stop can find its
+						// file.
+						_loadingItems[threadId] = item;
+					}
+					var req = HTTPRequest.CreateWebRequest(item.fileUrl);
+					rsp = req.GetResponse();
+					// Returning from the loop here skips success and failure callbacks for this
+					// item.
+					if (!_running) break;
+					lock (_sync)
+					{
+						_progressLoaded[threadId] = 0;
+						// ContentLength is -1 when the server sends no length, which then lowers
+						// the summed total.
+						_progressTotal[threadId] = (int) rsp.ContentLength;
+					}
+					var reader = rsp.GetResponseStream();
+					var writer = new byte[1024];
+					if (!_running) break;
+					stream = new FileStream(item.fileName, FileMode.Create, FileAccess.Write);
+					do
+					{
+						var count = reader.Read(writer, 0, 1024);
+						if (!_running) break;
+						if (count > 0)
+						{
+							stream.Write(writer, 0, count);
+							lock (_sync)
+							{
+								_progressLoaded[threadId] += count;
+								// Called under the lock, so progress handlers must not block on
+								// this loader.
+								progress(threadId, _progressLoaded[threadId], _progressTotal[threadId]);
+							}
+							continue;
+						}
+						break;
+					} while (true);
+					if (!_running) break;
+					stream.Close();
+					success(threadId, (int) rsp.ContentLength);
+				}
+				catch (System.Exception)
+				{
+					failure(threadId);
+				}
+				finally
+				{
+					try
+					{
+						stream.Close();
+					}
+					catch(System.Exception)
+					{
+						// Do nothing
+					}
+					if (rsp != null) rsp.Close();
+				}
+			} while (_running);
+		}
+
+		/// <summary>
+		/// Sum of every thread's value, e.g. threads with 300 and 700 bytes give 1000.
+		/// </summary>
+		private static int Calc(Dictionary<int, int> v)
+		{
+			return v.Sum(item => item.Value);
+		}
+		
+		private void _OnProgress(int id, int loaded, int total)
+		{
+			lock (_sync)
+			{
+				_bytesLoaded = Calc(_progressLoaded);
+				_bytesTotal = Calc(_progressTotal);
+			}
+			var args = new UpdateEventArgs(_bytesLoaded, _bytesTotal);
+			// Events are handed to _handler rather than dispatched on the worker thread.
+			_handler.Enqueue(() => DispatchEvent(UpdateEvent.PROGRESS, args));
+		}
+		
+		private void _OnFailure(int id)
+		{
+			lock (_sync)
+			{
+				if (!_running)
+				{
+					_loadingItems.Clear();
+					return;
+				}
+				try
+				{
+					// A retry re-enqueues the item with one fewer retry; requestLoaded is
+					// unchanged so completion waits.
+					if (_loadingItems[id].retry > 0)
+					{
+						var item = _loadingItems[id];
+						item.retry -= 1;
+						_queues.Enqueue(item);
+					}
+					else
+					{
+						_errorCount += 1;
+						_requestLoaded += 1;
+						// A failed item with no retries left is both loaded and removed from the
+						// total, so the end check can still match.
+						_requestTotal -= 1;
+					}
+					_loadingItems.Remove(id);
+				}
+				catch(System.Exception) { }
+				// Once every request is accounted for, a single FAILURE is sent, even if only one
+				// item failed.
+				if (_requestLoaded == _requestTotal)
+				{
+					_running = false;
+					_handler.Enqueue(() => DispatchEvent(UpdateEvent.FAILURE));
+				}
+			}
+		}
+		
+		private void _OnSuccess(int id, int total)
+		{
+			lock (_sync)
+			{
+				if (!_running)
+				{
+					_loadingItems.Clear();
+					return;
+				}
+				_requestLoaded += 1;
+				_loadingItems.Remove(id);
+				// COMPLETE fires only when the last request succeeds.
+				if (_requestLoaded == _requestTotal)
+				{
+					_running = false;
+					_handler.Enqueue(() => DispatchEvent(UpdateEvent.COMPLETE));
+				}
+			}
+		}
+	}
+}
