@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// Base of the tests: gives the engine stand-in its data folders, as the host does, and runs
+	/// frames through the stand-in's frame step.
+	/// </summary>
+	public abstract class Scene
+	{
+		protected readonly string m_Data;
+
+		protected Scene()
+		{
+			m_Data = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(m_Data);
+			Application.dataPath = m_Data;
+			Application.persistentDataPath = Path.Combine(m_Data, "Persistent");
+			Application.streamingAssetsPath = Path.Combine(m_Data, "StreamingAssets");
+			Application.temporaryCachePath = Path.Combine(m_Data, "Cache");
+		}
+
+		protected static void Frames(int count, float deltaTime = 1f / 60)
+		{
+			for (int i = 0; i < count; i++)
+				PlayerLoop.Step(deltaTime);
+		}
+	}
+}
