@@ -22,6 +22,9 @@ namespace UnityEngine
 
 		public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
 
+		public static string identifier = "com.example.game";
+		public static string version = "1.0.0";
+
 		/// <summary>The data folders; the host sets them.</summary>
 		public static string dataPath { get; set; }
 		public static string persistentDataPath { get; set; }

@@ -18,7 +18,7 @@ namespace UnityEngine
 		{
 		}
 
-		public Vector3 localPosition
+		public virtual Vector3 localPosition
 		{
 			get { return m_LocalPosition; }
 			set { m_LocalPosition = value; }
@@ -44,8 +44,8 @@ namespace UnityEngine
 
 		public Vector3 position
 		{
-			get { return m_Parent == null ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition); }
-			set { m_LocalPosition = m_Parent == null ? value : m_Parent.InverseTransformPoint(value); }
+			get { return m_Parent == null ? localPosition : m_Parent.TransformPoint(localPosition); }
+			set { localPosition = m_Parent == null ? value : m_Parent.InverseTransformPoint(value); }
 		}
 
 		public Quaternion rotation
@@ -67,14 +67,14 @@ namespace UnityEngine
 
 		public Vector3 TransformPoint(Vector3 point)
 		{
-			var world = m_LocalRotation * Vector3.Scale(m_LocalScale, point) + m_LocalPosition;
+			var world = m_LocalRotation * Vector3.Scale(m_LocalScale, point) + localPosition;
 			return m_Parent == null ? world : m_Parent.TransformPoint(world);
 		}
 
 		public Vector3 InverseTransformPoint(Vector3 point)
 		{
 			var local = m_Parent == null ? point : m_Parent.InverseTransformPoint(point);
-			local = Quaternion.Inverse(m_LocalRotation) * (local - m_LocalPosition);
+			local = Quaternion.Inverse(m_LocalRotation) * (local - localPosition);
 			return new Vector3(Divide(local.x, m_LocalScale.x), Divide(local.y, m_LocalScale.y), Divide(local.z, m_LocalScale.z));
 		}
 
@@ -187,7 +187,6 @@ namespace UnityEngine
 		{
 			var old = go.transform;
 			m_GameObject = go;
-			m_LocalPosition = old.m_LocalPosition;
 			m_LocalRotation = old.m_LocalRotation;
 			m_LocalScale = old.m_LocalScale;
 			m_Parent = old.m_Parent;
@@ -197,6 +196,7 @@ namespace UnityEngine
 			foreach (var child in m_Children)
 				child.m_Parent = this;
 			go.m_Components[0] = this;
+			localPosition = old.localPosition;
 			old.m_Destroyed = true;
 		}
 	}

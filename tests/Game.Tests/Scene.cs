@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -11,7 +12,7 @@ namespace Game.Tests
 	/// Base of the tests: gives the engine stand-in its data folders, as the host does, and runs
 	/// frames through the stand-in's frame step.
 	/// </summary>
-	public abstract class Scene
+	public abstract class Scene : IDisposable
 	{
 		protected readonly string m_Data;
 
@@ -23,6 +24,20 @@ namespace Game.Tests
 			Application.persistentDataPath = Path.Combine(m_Data, "Persistent");
 			Application.streamingAssetsPath = Path.Combine(m_Data, "StreamingAssets");
 			Application.temporaryCachePath = Path.Combine(m_Data, "Cache");
+		}
+
+		public virtual void Dispose()
+		{
+		}
+
+		/// <summary>
+		/// Sends the quit message, as the host does at its end. The test process lives on, so
+		/// SparkTools' quitting flag is put back for the tests after this one.
+		/// </summary>
+		protected static void Quit()
+		{
+			PlayerLoop.Quit();
+			typeof(Spark.SparkTools).GetField("m_Quiting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 		}
 
 		protected static void Frames(int count, float deltaTime = 1f / 60)

@@ -15,11 +15,10 @@ namespace Game.Tests
 			main.ApplicationPause = p => paused = p;
 			Frames(2);
 			PlayerLoop.Pause(true);
-			PlayerLoop.Quit();
+			Quit();
 			Assert.True(paused);
 			Assert.True(quit);
-			Object.Destroy(main.gameObject);
-			Frames(1);
+			Object.DestroyImmediate(main.gameObject);
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using SLua;
 using UnityEngine;
 
 namespace Assets.Game.Scripts
@@ -14,6 +15,8 @@ namespace Assets.Game.Scripts
 		public Action ApplicationQuit;
 
 		[SerializeField] bool m_IsDev;
+
+		LuaSvr m_LuaSvr;
 
 		public bool isEditor
 		{
@@ -44,6 +47,19 @@ namespace Assets.Game.Scripts
 		public string filepath
 		{
 			get { return Path.Combine(Application.dataPath, "Lua"); }
+		}
+
+		/// <summary>Starts Lua with every binding and runs the game's main.lua from filepath.</summary>
+		void Start()
+		{
+			var script = Path.Combine(filepath, "main.lua");
+			if (!File.Exists(script))
+			{
+				Debug.Log("No main.lua in " + filepath + "; Lua is not started.");
+				return;
+			}
+			m_LuaSvr = new LuaSvr(filepath);
+			m_LuaSvr.start(script, this);
 		}
 
 		void OnApplicationPause(bool paused)

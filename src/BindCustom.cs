@@ -1,0 +1,18 @@
+using System;
+
+/// <summary>
+/// Registers every Lua binding in the state, parents before children, as SLua's generated binder does.
+/// </summary>
+public static class BindCustom
+{
+	public static void Bind(IntPtr l)
+	{
+		Lua_Assets_Game_Scripts_Main.reg(l);
+		Lua_Manager_MessageObject.reg(l);
+		Lua_sysutil_Bitwise.reg(l);
+		Lua_sysutil_SystemUtil.reg(l);
+		Lua_Utlis_Mathfx.reg(l);
+		Lua_Spark_SparkTools.reg(l);
+		Lua_Spark_External_SparkSDKUtil.reg(l);
+	}
+}

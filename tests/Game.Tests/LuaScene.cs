@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using Assets.Game.Scripts;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// Runs a main.lua through Main, as the host does, and gives what it printed and logged.
+	/// </summary>
+	public abstract class LuaScene : Scene
+	{
+		protected Main m_Main;
+		readonly StringWriter m_Output = new StringWriter();
+
+		protected string RunMain(string script, int frames = 1)
+		{
+			var folder = Path.Combine(Application.dataPath, "Lua");
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(Path.Combine(folder, "main.lua"), script);
+			m_Main = new GameObject("Main").AddComponent<Main>();
+			return Capture(() => Frames(frames));
+		}
+
+		public override void Dispose()
+		{
+			if (m_Main != null)
+				Object.DestroyImmediate(m_Main.gameObject);
+		}
+
+		protected string Capture(Action action)
+		{
+			TextWriter output = Console.Out, error = Console.Error;
+			Console.SetOut(m_Output);
+			Console.SetError(m_Output);
+			try
+			{
+				action();
+			}
+			finally
+			{
+				Console.SetOut(output);
+				Console.SetError(error);
+			}
+			return m_Output.ToString().Replace("\r\n", "\n");
+		}
+	}
+}
