@@ -14,5 +14,10 @@ public static class BindCustom
 		Lua_Utlis_Mathfx.reg(l);
 		Lua_Spark_SparkTools.reg(l);
 		Lua_Spark_External_SparkSDKUtil.reg(l);
+		Lua_Spark_EventDispatcher.reg(l);
+		Lua_Spark_HTTPRequest.reg(l);
+		Lua_Spark_HTTPLoader.reg(l);
+		Lua_Spark_TCPSocket.reg(l);
+		Lua_Spark_Compression.reg(l);
 	}
 }

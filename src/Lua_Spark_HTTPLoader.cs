@@ -50,8 +50,7 @@ public class Lua_Spark_HTTPLoader : LuaObject
 		try
 		{
 			var loader = (Spark.HTTPLoader) checkSelf(l);
-			// Call after Load; Start resets requestTotal, so loaded items must be queued before
-			// it.
+			// Starts the workers on the items loaded so far; later loads join the queue.
 			loader.Start();
 			return 0;
 		}
@@ -153,7 +152,6 @@ public class Lua_Spark_HTTPLoader : LuaObject
 		try
 		{
 			var loader = (Spark.HTTPLoader) checkSelf(l);
-			// Drops by one for each item that fails for good.
 			pushValue(l, loader.requestTotal);
 			return 1;
 		}

@@ -102,7 +102,7 @@ public class Lua_Spark_HTTPRequest : LuaObject
 				Spark.HTTPRequest.Post(url, handle);
 				return 0;
 			}
-			// Byte array is tried first; only this and the four-argument byte form send a POST.
+			// Byte array is tried first.
 			if (matchType(l, argc, 1, typeof(string), typeof(byte[]), typeof(Action<Spark.HTTPRequest.HTTPResponse>)))
 			{
 				string url;
@@ -114,7 +114,7 @@ public class Lua_Spark_HTTPRequest : LuaObject
 				Spark.HTTPRequest.Post(url, bytes, handle);
 				return 0;
 			}
-			// Hashtable data sends a GET, since no body is passed.
+			// Hashtable fields are sent as a form body.
 			if (matchType(l, argc, 1, typeof(string), typeof(Hashtable), typeof(Action<Spark.HTTPRequest.HTTPResponse>)))
 			{
 				string url;
@@ -196,7 +196,7 @@ public class Lua_Spark_HTTPRequest : LuaObject
 		try
 		{
 			int timeout;
-			// Index 2 because slot 1 is the table; value is in milliseconds.
+			// Index 2 because slot 1 is the table; value is in seconds.
 			checkType(l, 2, out timeout);
 			Spark.HTTPRequest.timeout = timeout;
 			return 0;

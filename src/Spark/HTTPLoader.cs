@@ -1,16 +1,36 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using UnityEngine;
 using Spark.External;
+using SLua;
 
 namespace Spark
 {
+	[CustomLuaClass]
 	public sealed partial class HTTPLoader : EventDispatcher
 	{
+		/// <summary>
+		/// Work handed from the worker threads to the main thread, where the Scheduler runs it each
+		/// frame, so events are dispatched on the main thread.
+		/// </summary>
+		private static readonly ConcurrentQueue<Action> _handler = new ConcurrentQueue<Action>();
+
+		static HTTPLoader()
+		{
+			Scheduler.Update(() =>
+			{
+				Action action;
+				while (_handler.TryDequeue(out action))
+					action();
+			});
+		}
+
 		/// <summary>
 		/// Struct, so a copy taken from a dictionary must be stored back for changes to stick.
 		/// </summary>
@@ -92,6 +112,20 @@ namespace Spark
 		}
 
 		/// <summary>
+		/// The file name in the url's path, under which the download is saved; null when it has none.
+		/// </summary>
+		private static string GetLoadName(string url)
+		{
+			Uri uri;
+			return Uri.TryCreate(url, UriKind.Absolute, out uri) ? Path.GetFileName(uri.AbsolutePath) : null;
+		}
+
+		private static string GetFileFullPath(string name)
+		{
+			return Path.Combine(SparkTools.assetsPath, name);
+		}
+
+		/// <summary>
 		/// Items whose derived name is null or empty are skipped and not counted in requestTotal.
 		/// </summary>
 		public void Load(string url, int retryTimes = 0)
@@ -111,14 +145,13 @@ namespace Spark
 		}
 		
 		/// <summary>
-		/// Resets counters, including requestTotal, so items loaded before Start are no longer
-		/// counted in it.
+		/// Resets the counters except requestTotal, which already counts the items loaded before
+		/// Start.
 		/// </summary>
 		public void Start()
 		{
 			_errorCount = 0;
 			_requestLoaded = 0;
-			_requestTotal = 0;
 			_bytesLoaded = 0;
 			_bytesTotal = 0;
 			_running = true;
@@ -250,14 +283,19 @@ namespace Spark
 		
 		private void _OnProgress(int id, int loaded, int total)
 		{
+			string url;
 			lock (_sync)
 			{
 				_bytesLoaded = Calc(_progressLoaded);
 				_bytesTotal = Calc(_progressTotal);
+				url = _loadingItems[id].fileUrl;
 			}
-			var args = new UpdateEventArgs(_bytesLoaded, _bytesTotal);
 			// Events are handed to _handler rather than dispatched on the worker thread.
-			_handler.Enqueue(() => DispatchEvent(UpdateEvent.PROGRESS, args));
+			_handler.Enqueue(() =>
+			{
+				if (HasEventListener(ProgressEvent.PROGRESS))
+					DispatchEvent(new LoaderEvent(ProgressEvent.PROGRESS, url, (float)loaded / total, total));
+			});
 		}
 		
 		private void _OnFailure(int id)
@@ -281,21 +319,26 @@ namespace Spark
 					}
 					else
 					{
+						// A failed item with no retries left counts as loaded, so the end check
+						// can still match.
 						_errorCount += 1;
 						_requestLoaded += 1;
-						// A failed item with no retries left is both loaded and removed from the
-						// total, so the end check can still match.
-						_requestTotal -= 1;
+						var url = _loadingItems[id].fileUrl;
+						_handler.Enqueue(() =>
+						{
+							if (HasEventListener(LoaderEvent.ERROR))
+								DispatchEvent(new LoaderEvent(LoaderEvent.ERROR, url, (byte[])null));
+						});
 					}
 					_loadingItems.Remove(id);
 				}
 				catch(System.Exception) { }
-				// Once every request is accounted for, a single FAILURE is sent, even if only one
-				// item failed.
+				// Once every request is accounted for, COMPLETE is sent, whether or not items
+				// failed.
 				if (_requestLoaded == _requestTotal)
 				{
 					_running = false;
-					_handler.Enqueue(() => DispatchEvent(UpdateEvent.FAILURE));
+					_handler.Enqueue(Complete);
 				}
 			}
 		}
@@ -310,13 +353,25 @@ namespace Spark
 					return;
 				}
 				_requestLoaded += 1;
+				var item = _loadingItems[id];
 				_loadingItems.Remove(id);
-				// COMPLETE fires only when the last request succeeds.
+				_handler.Enqueue(() =>
+				{
+					if (HasEventListener(LoaderEvent.REQUEST_COMPLETE))
+						DispatchEvent(new LoaderEvent(LoaderEvent.REQUEST_COMPLETE, item.fileUrl, FileUtil.ReadBytes(item.fileName)));
+				});
 				if (_requestLoaded == _requestTotal)
 				{
 					_running = false;
-					_handler.Enqueue(() => DispatchEvent(UpdateEvent.COMPLETE));
+					_handler.Enqueue(Complete);
 				}
+			}
+		}
+
+		private void Complete()
+		{
+			if(this.HasEventListener(SparkEvent.COMPLETE)) {
+				this.DispatchEvent(new SparkEvent(SparkEvent.COMPLETE));
 			}
 		}
 	}

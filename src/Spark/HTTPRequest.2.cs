@@ -8,7 +8,7 @@ using SLua;
 namespace Spark
 {
     [CustomLuaClass]
-    public class HTTPRequest
+    public partial class HTTPRequest
     {
         [CustomLuaClass]
         public struct HTTPResponse

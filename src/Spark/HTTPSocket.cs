@@ -45,6 +45,7 @@ namespace Spark
         protected override bool OnClosed()
         {
             this.m_HeaderReceived = false;
+            this.m_ContentLength = this.m_ChunkSize = 0;
             this.m_ResponseHeaders.Clear();
             this.m_RecvBuf.length = this.m_RecvBuf.position = 0;
             this.m_ChunkedBuf.length = this.m_ChunkedBuf.position = 0;
@@ -215,7 +216,7 @@ namespace Spark
                 if(value.IndexOf(":") < 0) {
                     continue;
                 }
-                if(WebHeaderCollection.IsRestricted(value, true)) {
+                if(WebHeaderCollection.IsRestricted(value.Substring(0, value.IndexOf(":")), true)) {
                     this.m_ResponseHeaders.Add(value);
                 }
             }

@@ -172,7 +172,7 @@ namespace Spark
                     && errorCode != SocketError.WouldBlock
                     && errorCode != SocketError.IOPending
                 ) {
-                    this.CloseSocket(true);
+                    this.CloseSocket(socket);
                 } else {
                     // Partial send: the rest is sent from where it stopped. Example: size 100, 60
                     // sent gives offset + 60 and size 40.
@@ -189,7 +189,7 @@ namespace Spark
                 // Other send exceptions close the connection only when the socket is no longer
                 // connected.
                 if(!socket.Connected) {
-                    this.CloseSocket(true);
+                    this.CloseSocket(socket);
                 }
             }
         }
@@ -214,7 +214,7 @@ namespace Spark
                     && errorCode != SocketError.WouldBlock
                     && errorCode != SocketError.IOPending
                 ) {
-                    this.CloseSocket(true);
+                    this.CloseSocket(socket);
                 } else {
                     socket.BeginReceive(
                         this.m_SocketBuffer, 0, this.m_SocketBuffer.Length,
@@ -226,7 +226,7 @@ namespace Spark
                 if(e is ObjectDisposedException) {
                     return;
                 }
-                this.CloseSocket(true);
+                this.CloseSocket(socket);
             }
         }
 
@@ -240,6 +240,17 @@ namespace Spark
                 try {
                     socket.Close();
                 } catch(Exception e) { }
+            }
+        }
+
+        /// <summary>
+        /// Closes with a CLOSE event when the callback's socket is still the current one. A
+        /// callback from a socket closed earlier leaves a newer connection alone.
+        /// </summary>
+        private void CloseSocket(Socket socket)
+        {
+            if(socket == this.m_Socket) {
+                this.CloseSocket(true);
             }
         }
 

@@ -16,11 +16,23 @@ namespace Game.Tests
 
 		protected string RunMain(string script, int frames = 1)
 		{
+			StartMain(script);
+			return Capture(() => Frames(frames));
+		}
+
+		/// <summary>Runs the script, then frames until it has printed the marker.</summary>
+		protected string RunMainUntil(string script, string marker)
+		{
+			StartMain(script);
+			return Capture(() => FramesUntil(() => m_Output.ToString().Contains(marker)));
+		}
+
+		void StartMain(string script)
+		{
 			var folder = Path.Combine(Application.dataPath, "Lua");
 			Directory.CreateDirectory(folder);
 			File.WriteAllText(Path.Combine(folder, "main.lua"), script);
 			m_Main = new GameObject("Main").AddComponent<Main>();
-			return Capture(() => Frames(frames));
 		}
 
 		public override void Dispose()

@@ -40,6 +40,18 @@ namespace Game.Tests
 			typeof(Spark.SparkTools).GetField("m_Quiting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 		}
 
+		/// <summary>Runs frames until the condition holds, waiting for real sockets between them.</summary>
+		protected static void FramesUntil(Func<bool> condition, float seconds = 10)
+		{
+			var deadline = DateTime.UtcNow.AddSeconds(seconds);
+			while (!condition())
+			{
+				Assert.True(DateTime.UtcNow < deadline, "timed out");
+				PlayerLoop.Step(1f / 60);
+				System.Threading.Thread.Sleep(5);
+			}
+		}
+
 		protected static void Frames(int count, float deltaTime = 1f / 60)
 		{
 			for (int i = 0; i < count; i++)
