@@ -280,6 +280,11 @@ namespace Example
 			}
 			else
 			{
+				// The login reply opens the session that later requests carry.
+				if(res.act == "S_Login_main")
+				{
+					session = Protocol.S_Login_main.Decode(res.info).sessionId;
+				}
 				if(HasEventListener(res.act))
 				{
 					DispatchEvent (new ProtoEvent(res.act, Protocol.Decode(res.act, res.info)));

@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using ZLib ;
 using Spark.ProtoBuf ;
 using Spark ;
 

@@ -22,9 +22,12 @@ namespace Game.Tests
 		public readonly ConcurrentQueue<Request> requests = new ConcurrentQueue<Request>();
 		public readonly string url;
 
-		public LocalHttpServer(Action<Request, HttpListenerResponse> handler)
+		public LocalHttpServer(Action<Request, HttpListenerResponse> handler) : this(FreePort(), handler)
 		{
-			int port = FreePort();
+		}
+
+		public LocalHttpServer(int port, Action<Request, HttpListenerResponse> handler)
+		{
 			url = "http://127.0.0.1:" + port + "/";
 			m_Listener.Prefixes.Add(url);
 			m_Listener.Start();
