@@ -19,5 +19,7 @@ public static class BindCustom
 		Lua_Spark_HTTPLoader.reg(l);
 		Lua_Spark_TCPSocket.reg(l);
 		Lua_Spark_Compression.reg(l);
+		Lua_Spark_Assets.reg(l);
+		Lua_Spark_FileUtil.reg(l);
 	}
 }

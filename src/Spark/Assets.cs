@@ -379,8 +379,12 @@ namespace Spark
 		{
 			foreach ( AssetBundle bundle in m_UsedBundles.Values )
 			{
-				// true also destroys objects loaded from these bundles.
-				bundle.Unload(unloadAllLoadedObjects);
+				// true also destroys objects loaded from these bundles. A file that was not a
+				// bundle is cached as null.
+				if ( bundle != null )
+				{
+					bundle.Unload(unloadAllLoadedObjects);
+				}
 			}
 
 			m_UsedBundles.Clear();

@@ -24,6 +24,8 @@ namespace Spark
 			public int handle;
 			public Action action;
 			public float due;
+			/// <summary>The frame it was added in; it runs on a later one.</summary>
+			public int frame;
 			/// <summary>In seconds; 0 for a timeout, which runs once.</summary>
 			public float interval;
 		}
@@ -39,7 +41,7 @@ namespace Spark
 				m_Ticker = SparkTools.AddComponent<Ticker>();
 		}
 
-		/// <summary>Runs the action on the next frame.</summary>
+		/// <summary>Runs the action on a later frame.</summary>
 		public static int Timeout(Action action)
 		{
 			return Timeout(action, 0);
@@ -58,7 +60,7 @@ namespace Spark
 		static int Add(Action action, int ms, float interval)
 		{
 			EnsureTicker();
-			var timer = new Timer { handle = ++m_LastHandle, action = action, due = Time.time + ms / 1000f, interval = interval };
+			var timer = new Timer { handle = ++m_LastHandle, action = action, due = Time.time + ms / 1000f, frame = Time.frameCount, interval = interval };
 			m_Timers.Add(timer);
 			return timer.handle;
 		}
@@ -91,7 +93,7 @@ namespace Spark
 					action();
 			foreach (var timer in m_Timers.ToArray())
 			{
-				if (Time.time < timer.due || !m_Timers.Contains(timer))
+				if (Time.time < timer.due || Time.frameCount == timer.frame || !m_Timers.Contains(timer))
 					continue;
 				if (timer.interval > 0)
 					timer.due += timer.interval;

@@ -32,6 +32,11 @@ namespace UnityEngine
 		public WWW(string url, byte[] postData, Dictionary<string, string> headers)
 		{
 			this.url = url;
+			if (url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
+			{
+				Task.Run(() => ReadFile(new Uri(url).LocalPath));
+				return;
+			}
 			var request = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, url);
 			if (postData != null)
 				request.Content = new ByteArrayContent(postData);
@@ -44,6 +49,31 @@ namespace UnityEngine
 				}
 			}
 			Task.Run(() => Run(request));
+		}
+
+		void ReadFile(string path)
+		{
+			try
+			{
+				m_Bytes = File.ReadAllBytes(path);
+			}
+			catch (Exception e)
+			{
+				m_Error = e.Message;
+			}
+			m_IsDone = true;
+		}
+
+		/// <summary>Downloads a bundle over http:// or file://; version and crc are not checked.</summary>
+		public static WWW LoadFromCacheOrDownload(string url, int version, uint crc)
+		{
+			return new WWW(url);
+		}
+
+		/// <summary>The downloaded bundle; null when the download failed or is not a bundle.</summary>
+		public AssetBundle assetBundle
+		{
+			get { return bytes == null || !string.IsNullOrEmpty(error) ? null : AssetBundle.FromBytes(bytes, Path.GetFileNameWithoutExtension(url)); }
 		}
 
 		async Task Run(HttpRequestMessage request)
