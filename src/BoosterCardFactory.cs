@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Collections;
 using MiniJSON;
-using Databases;
+using static Databases;
 
 public static class BoosterCardFactory
 {

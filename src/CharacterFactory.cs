@@ -1,6 +1,6 @@
 using MiniJSON;
 using System.Collections;
-using Databases;
+using static Databases;
 
 public static class CharacterFactory
 {

@@ -79,14 +79,14 @@ namespace Assets.Scripts.Game.UI
                     {
                         try
                         {
-                            // Module names must parse as MoudleName; when one does not, key keeps
-                            // its value from the previous entry and the insert below uses that
-                            // stale key.
+                            // Module names must parse as MoudleName; entries of a module that does
+                            // not are logged and skipped.
                             key = (int)System.Enum.Parse(typeof(MoudleName), moudlevalue.Key) + "_" + data.Key;
                         }
                         catch
                         {
                             Debug.LogError(key + ":" + moudlevalue.Key + ":" + data.Key);
+                            continue;
                         }
 
 
