@@ -21,5 +21,9 @@ public static class BindCustom
 		Lua_Spark_Compression.reg(l);
 		Lua_Spark_Assets.reg(l);
 		Lua_Spark_FileUtil.reg(l);
+		Lua_Spark_SparkViewManager.reg(l);
+		Lua_Utlis_GameUtlis.reg(l);
+		Lua_Spark_External_SparkSDK.reg(l);
+		Lua_PathologicalGames_PoolManager.reg(l);
 	}
 }

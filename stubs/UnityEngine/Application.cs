@@ -50,6 +50,11 @@ namespace UnityEngine
 
 	public static class Debug
 	{
+		public static bool isDebugBuild
+		{
+			get { return true; }
+		}
+
 		public static void Log(object message)
 		{
 			Console.WriteLine(message);

@@ -97,12 +97,27 @@ namespace UnityEngine
 
 	/// <summary>
 	/// The device behind the Android bridge: it answers package queries from Application, keeps the
-	/// clipboard text, holds the local notifications and logs handled exceptions. Other calls get nothing.
+	/// clipboard text, holds the local notifications and logs handled exceptions. Its platform
+	/// services are not signed in and take no payment: a login answers with a login error and a
+	/// purchase with a purchase error, as messages to the SDK's receiver. Other calls get nothing.
 	/// </summary>
 	public static class AndroidDevice
 	{
 		/// <summary>The local notifications added and not removed, by id.</summary>
 		public static readonly Dictionary<int, string> notifications = new Dictionary<int, string>();
+
+		/// <summary>The device's id, made once.</summary>
+		public static readonly string uuid = Guid.NewGuid().ToString();
+
+		static string s_ReceiverObject, s_ReceiverMethod;
+
+		/// <summary>Sends a message to the game, as the platform does, to the receiver the SDK set up.</summary>
+		public static void UnitySendMessage(string message)
+		{
+			var receiver = s_ReceiverObject == null ? null : GameObject.Find(s_ReceiverObject);
+			if (receiver != null)
+				receiver.SendMessage(s_ReceiverMethod, message);
+		}
 
 		static AndroidJavaObject New(string className, string field, object value)
 		{
@@ -147,6 +162,18 @@ namespace UnityEngine
 					return null;
 				case "SPARK_RemoveLocalNotification":
 					notifications.Remove((int)args[0]);
+					return null;
+				case "SPARK_Init":
+					s_ReceiverObject = (string)args[0];
+					s_ReceiverMethod = (string)args[1];
+					return null;
+				case "SPARK_GetOpenUUID":
+					return uuid;
+				case "SPARK_Login":
+					UnitySendMessage("{\"type\": \"loginError\", \"code\": 1, \"message\": \"not signed in\"}");
+					return null;
+				case "SPARK_Purchase":
+					UnitySendMessage("{\"type\": \"purchaseError\", \"productId\": \"" + args[0] + "\", \"code\": 2, \"message\": \"unpaid\"}");
 					return null;
 				case "SPARK_LogHandledException":
 					Debug.Log("Handled exception: " + string.Join(" | ", args));

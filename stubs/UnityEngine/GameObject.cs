@@ -113,6 +113,26 @@ namespace UnityEngine
 				Deactivate(child.gameObject);
 		}
 
+		/// <summary>An active object of the scene with the name, or null.</summary>
+		public static GameObject Find(string name)
+		{
+			foreach (var go in s_All)
+				if (go.name == name && go.isLive)
+					return go;
+			return null;
+		}
+
+		/// <summary>Calls the method by name on every behaviour of the object.</summary>
+		public void SendMessage(string methodName, object value)
+		{
+			foreach (var c in m_Components.ToArray())
+			{
+				var b = c as MonoBehaviour;
+				if (b != null)
+					PlayerLoop.Send(b, methodName, value);
+			}
+		}
+
 		public T AddComponent<T>() where T : Component
 		{
 			return (T)AddComponent(typeof(T));

@@ -32,12 +32,10 @@ namespace UnityEngine
 			return name + " (" + GetType().FullName + ")";
 		}
 
+		/// <summary>The same object, or null when this one is destroyed, as in Unity.</summary>
 		public override bool Equals(object other)
 		{
-			var o = other as Object;
-			if (other != null && o == null)
-				return false;
-			return this == o;
+			return other == null ? IsNull(this) : ReferenceEquals(this, other);
 		}
 
 		public override int GetHashCode()

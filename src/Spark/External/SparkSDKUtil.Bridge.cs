@@ -39,6 +39,12 @@ namespace Spark.External
 			new AndroidJavaClass(BRIDGE_CLASS).CallStatic(method, args);
 		}
 
+		/// <summary>Calls a static method of the SDK's bridge class and gives its answer.</summary>
+		public static T CallStatic<T>(string method, object[] args)
+		{
+			return new AndroidJavaClass(BRIDGE_CLASS).CallStatic<T>(method, args);
+		}
+
 		static void Callv(string method, params object[] args)
 		{
 			CallStatic(method, args);
