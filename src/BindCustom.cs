@@ -25,5 +25,7 @@ public static class BindCustom
 		Lua_Utlis_GameUtlis.reg(l);
 		Lua_Spark_External_SparkSDK.reg(l);
 		Lua_PathologicalGames_PoolManager.reg(l);
+		Lua_Spark_UICellTrigger.reg(l);
+		Lua_Spark_UIScrollViewCell.reg(l);
 	}
 }

@@ -52,9 +52,10 @@ namespace Spark
 			return Add(action, ms, 0);
 		}
 
+		/// <summary>Runs the action on a later frame, then every ms.</summary>
 		public static int Interval(Action action, int ms)
 		{
-			return Add(action, ms, ms / 1000f);
+			return Add(action, 0, ms / 1000f);
 		}
 
 		static int Add(Action action, int ms, float interval)

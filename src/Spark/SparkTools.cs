@@ -126,7 +126,7 @@ namespace Spark
 			return false;
 		}
 
-		public static GameObject AddChild(GameObject parent){
+		public static GameObject AddChild(this GameObject parent){
 			var go = new GameObject();
 			if (parent != null) {
 				go.transform.SetParent (parent.transform, false);
@@ -135,7 +135,7 @@ namespace Spark
 			return go;
 		}
 		
-		public static GameObject AddChild(GameObject parent, GameObject prefab){
+		public static GameObject AddChild(this GameObject parent, GameObject prefab){
 			var go = UnityEngine.Object.Instantiate (prefab) as GameObject;
 			if (go != null && parent != null) {
 				go.transform.SetParent (parent.transform, false);
@@ -144,7 +144,7 @@ namespace Spark
 			return go;
 		}
 
-		public static T AddChild<T>(GameObject parent) where T:Component{
+		public static T AddChild<T>(this GameObject parent) where T:Component{
 			var go = AddChild (parent);
 			var name = typeof(T).ToString();
 			// Keeps only the text after the last dot: "UnityEngine.UI.Image" becomes "Image". With

@@ -869,8 +869,9 @@ namespace Spark {
 			} else {
 				setVarietyLock();
 				// The target is the item's layout position from the last rebuild; index must be a
-				// valid index, and -1 from JumpTo throws. Only the scroll axis is used.
-				m_LookAtEndPos = m_Values[index].positon[m_Axis];
+				// valid index, and -1 from JumpTo throws. positon holds the line offset in y for
+				// both movements, and horizontal content moves to negative x.
+				m_LookAtEndPos = m_Movement == Movement.Vertical ? m_Values[index].positon.y : -m_Values[index].positon.y;
 				m_LookAtStartPos = m_Content.anchoredPosition[m_Axis];
 				m_LookAtLastFramePos = 0;
 				m_LookAtStartTime = Time.realtimeSinceStartup;

@@ -131,7 +131,7 @@ namespace Spark
          
             // The content node is created at runtime and hidden from the hierarchy, so cells exist
             // only as its children and cannot be arranged in the editor.
-            m_Content = this.AddChild<RectTransform>(this.gameObject);
+            m_Content = this.gameObject.AddChild<RectTransform>();
             m_Content.name = "_Content";
             m_Content.sizeDelta = Vector2.zero;
             // Anchoring the content at the top-left corner gives anchoredPosition zero when the
@@ -730,7 +730,7 @@ namespace Spark
             }
         }
 
-        public void RemoveData(UIListViewCell cell)
+        public void RemoveData(UIScrollViewCell cell)
         {
             this.RemoveData(cell.dataIndex);
 

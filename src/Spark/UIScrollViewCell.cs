@@ -93,7 +93,7 @@ namespace Spark
             }
             set
             {
-                this.m_Bounds.max += new Vector3(this.m_Bounds.size.x - value, 0);
+                this.m_Bounds.max += new Vector3(value - this.m_Bounds.size.x, 0);
             }
         }
 
@@ -105,7 +105,7 @@ namespace Spark
             }
             set
             {
-                this.m_Bounds.max += new Vector3(0, this.m_Bounds.size.y - value);
+                this.m_Bounds.max += new Vector3(0, value - this.m_Bounds.size.y);
             }
         }
 

@@ -51,6 +51,20 @@ namespace UnityEngine
 
 	public static class RectTransformUtility
 	{
+		/// <summary>The screen point in the rect's space; screen pixels are world units, as on an overlay canvas.</summary>
+		public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
+		{
+			localPoint = rect.InverseTransformPoint(screenPoint);
+			return true;
+		}
+
+		public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint, Camera cam)
+		{
+			Vector2 local;
+			ScreenPointToLocalPointInRectangle(rect, screenPoint, cam, out local);
+			return rect.rect.Contains(local);
+		}
+
 		/// <summary>The box around the rects of the transform and its descendants, in the transform's space.</summary>
 		public static Bounds CalculateRelativeRectTransformBounds(Transform trans)
 		{

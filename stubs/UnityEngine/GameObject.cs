@@ -12,7 +12,7 @@ namespace UnityEngine
 
 		internal readonly List<Component> m_Components = new List<Component>();
 		internal bool m_ActiveSelf = true;
-		/// <summary>A prefab asset: outside the running scene, so it gets no lifecycle messages.</summary>
+		/// <summary>A prefab asset's root: it and its children are outside the running scene and get no lifecycle messages.</summary>
 		internal bool m_IsAsset;
 		internal bool m_DontDestroyOnLoad;
 
@@ -62,7 +62,7 @@ namespace UnityEngine
 
 		internal bool isLive
 		{
-			get { return !m_IsAsset && s_Building == 0 && activeInHierarchy; }
+			get { return !transform.root.gameObject.m_IsAsset && s_Building == 0 && activeInHierarchy; }
 		}
 
 		public void SetActive(bool value)
@@ -77,7 +77,7 @@ namespace UnityEngine
 		/// <summary>Sends Awake/OnEnable or OnDisable through the subtree when its active state changed.</summary>
 		internal void OnActiveChanged(bool wasActive)
 		{
-			if (m_IsAsset || s_Building > 0 || activeInHierarchy == wasActive)
+			if (transform.root.gameObject.m_IsAsset || s_Building > 0 || activeInHierarchy == wasActive)
 				return;
 			if (wasActive)
 				Deactivate(this);

@@ -107,7 +107,7 @@ namespace UnityEngine
 		{
 			foreach (var go in GameObject.s_All)
 			{
-				if (!go.activeInHierarchy || go.m_IsAsset)
+				if (!go.isLive)
 					continue;
 				if (type.IsInstanceOfType(go))
 					return go;
@@ -142,7 +142,6 @@ namespace UnityEngine
 				foreach (var pair in map)
 					CopyFields(pair.Key, pair.Value, map);
 				copy.name = srcGO.name + "(Clone)";
-				copy.m_IsAsset = false;
 			}
 			finally
 			{
@@ -160,7 +159,6 @@ namespace UnityEngine
 			go.tag = src.tag;
 			go.hideFlags = src.hideFlags;
 			go.m_ActiveSelf = src.m_ActiveSelf;
-			go.m_IsAsset = src.m_IsAsset;
 			foreach (var c in src.m_Components)
 			{
 				var target = c is Transform ? go.AddComponent(c.GetType()) : go.CreateComponent(c.GetType());

@@ -49,6 +49,16 @@ namespace UnityEngine
 			Broadcast("OnApplicationPause", false, paused);
 		}
 
+		/// <summary>
+		/// Takes a new object out of the scene, as a prefab asset is: it and its children get no
+		/// lifecycle messages, and Instantiate copies them into the scene. Call it before adding behaviours.
+		/// </summary>
+		public static GameObject MakePrefab(GameObject root)
+		{
+			root.m_IsAsset = true;
+			return root;
+		}
+
 		internal static void DeferDestroy(Object obj)
 		{
 			if (!s_PendingDestroy.Contains(obj))

@@ -1,8 +1,38 @@
-// Stand-in for the Unity engine: the UnityEngine.UI components the scripts use. They draw nothing.
+// Stand-in for the Unity engine: the UnityEngine.UI components and UnityEvents the scripts use.
+// They hold their settings and draw nothing.
+using System.Collections.Generic;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.Events
+{
+	public delegate void UnityAction();
+
+	public class UnityEvent
+	{
+		readonly List<UnityAction> m_Listeners = new List<UnityAction>();
+
+		public void AddListener(UnityAction call)
+		{
+			m_Listeners.Add(call);
+		}
+
+		public void RemoveListener(UnityAction call)
+		{
+			m_Listeners.Remove(call);
+		}
+
+		public void Invoke()
+		{
+			foreach (var listener in m_Listeners.ToArray())
+				listener();
+		}
+	}
+}
+
 namespace UnityEngine.UI
 {
 	[RequireComponent(typeof(RectTransform))]
-	public class Graphic : MonoBehaviour
+	public class Graphic : UIBehaviour
 	{
 		public Color color = Color.white;
 
@@ -15,5 +45,57 @@ namespace UnityEngine.UI
 	public class Image : Graphic
 	{
 		public Sprite sprite;
+	}
+
+	public class Text : Graphic
+	{
+		public string text = string.Empty;
+	}
+
+	public class Mask : UIBehaviour
+	{
+		public bool showMaskGraphic = true;
+	}
+
+	public class Selectable : UIBehaviour
+	{
+		public bool interactable = true;
+	}
+
+	public class Button : Selectable
+	{
+		public class ButtonClickedEvent : Events.UnityEvent
+		{
+		}
+
+		[System.NonSerialized] public ButtonClickedEvent onClick = new ButtonClickedEvent();
+	}
+
+	public class Toggle : Selectable
+	{
+		public bool isOn;
+	}
+
+	public class CanvasScaler : UIBehaviour
+	{
+		public Vector2 referenceResolution = new Vector2(800, 600);
+	}
+}
+
+namespace UnityEngine
+{
+	public sealed class Canvas : Behaviour
+	{
+	}
+
+	public class Camera : Behaviour
+	{
+	}
+
+	public static class Screen
+	{
+		/// <summary>In pixels; the host may set them.</summary>
+		public static int width = 1920;
+		public static int height = 1080;
 	}
 }

@@ -41,6 +41,13 @@ namespace Game.Tests
 				Object.DestroyImmediate(m_Main.gameObject);
 		}
 
+		/// <summary>Calls a global function of the script that Main runs, and gives what it printed.</summary>
+		protected string CallLua(string function, params object[] args)
+		{
+			var svr = (SLua.LuaSvr)typeof(Main).GetField("m_LuaSvr", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_Main);
+			return Capture(() => svr.luaState.getFunction(function).call(args));
+		}
+
 		protected string Capture(Action action)
 		{
 			TextWriter output = Console.Out, error = Console.Error;

@@ -69,7 +69,7 @@ namespace Game.Tests
 
 			Frames(6, 0.02f);
 			Assert.Equal(6, calls.FindAll(c => c == "update").Count);
-			Assert.Equal(2, calls.FindAll(c => c == "interval").Count);
+			Assert.Equal(3, calls.FindAll(c => c == "interval").Count);
 			Assert.Single(calls.FindAll(c => c == "timeout"));
 			Assert.DoesNotContain("cancelled", calls);
 
