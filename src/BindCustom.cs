@@ -27,5 +27,7 @@ public static class BindCustom
 		Lua_PathologicalGames_PoolManager.reg(l);
 		Lua_Spark_UICellTrigger.reg(l);
 		Lua_Spark_UIScrollViewCell.reg(l);
+		Lua_Spark_ToggleButton.reg(l);
+		Lua_EventSystem_EventTriggerListener.reg(l);
 	}
 }

@@ -350,12 +350,14 @@ namespace Spark
 		public void InsertData(int index, object data, string identifier = "")
 		{
 			m_Values.Insert(index, CreateValue(data, identifier));
+			++m_Checksum;
 			m_Dirty = true;
 		}
 
 		public void SetData(int index, object data, string identifier = "")
 		{
 			m_Values[index] = CreateValue(data, identifier);
+			++m_Checksum;
 			m_Dirty = true;
 		}
 
@@ -571,7 +573,7 @@ namespace Spark
 
 		public void JumpToLine(float index, float time)
 		{
-			index = Mathf.Clamp(index, 0, Mathf.Floor(m_Values.Count / (float)m_MaxPerLine) - 1);
+			index = Mathf.Clamp(index, 0, Mathf.Ceil(m_Values.Count / (float)m_MaxPerLine) - 1);
 
 			if (time == 0)
 			{
@@ -1121,7 +1123,12 @@ namespace Spark
 				m_ContentRect = new Rect();
 			}
 			m_ContentRect.size = Vector2.zero;
+			// Offsets along the scroll axis; horizontal content sits at minus its offset.
 			var contentPosition = resetContentRect ? m_ContentRect.min : m_Content.anchoredPosition;
+			if (!resetContentRect && m_Movement == Movement.Horizontal)
+			{
+				contentPosition.x = -contentPosition.x;
+			}
 
 			var firstCellOffsetOfLine = 0f;
 
@@ -1242,20 +1249,17 @@ namespace Spark
 					contentPosition = min;
 
 					var viewOffset = m_ViewRect.max[m_Axis] - (max - min)[m_Axis];
-					if (m_Movement == Movement.Horizontal)
-					{
-						contentPosition[m_Axis] = viewOffset - contentPosition[m_Axis];
-					}
-					else
-					{
-						contentPosition[m_Axis] -= viewOffset;
-					}
+					contentPosition[m_Axis] -= viewOffset;
 				}
 
 				m_ContentRect.min = min;
 				m_ContentRect.max = max;
 				if (resetContentRect)
 				{
+					if (m_Movement == Movement.Horizontal)
+					{
+						contentPosition.x = -contentPosition.x;
+					}
 					SetContentPosition(contentPosition);
 				}
 			}
@@ -1428,7 +1432,7 @@ namespace Spark
 			var minLine = GetMinLine();
 			var maxLine = GetMaxLine();
 
-			var count = Mathf.Floor(m_Values.Count / (float)m_MaxPerLine);
+			var count = Mathf.Ceil(m_Values.Count / (float)m_MaxPerLine);
 
 			if (scrollBar != null)
 			{

@@ -52,6 +52,22 @@ namespace UnityEngine.EventSystems
 		public Camera pressEventCamera { get; set; }
 	}
 
+	/// <summary>Receives the pointer events; subclasses override the handlers.</summary>
+	public class EventTrigger : MonoBehaviour, IPointerClickHandler, IPointerDownHandler, IPointerUpHandler
+	{
+		public virtual void OnPointerClick(PointerEventData eventData)
+		{
+		}
+
+		public virtual void OnPointerDown(PointerEventData eventData)
+		{
+		}
+
+		public virtual void OnPointerUp(PointerEventData eventData)
+		{
+		}
+	}
+
 	public interface IEventSystemHandler
 	{
 	}

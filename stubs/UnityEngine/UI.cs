@@ -76,6 +76,25 @@ namespace UnityEngine.UI
 		public bool isOn;
 	}
 
+	public class Scrollbar : Selectable
+	{
+		float m_Value, m_Size;
+
+		/// <summary>The handle's place, kept from 0 to 1.</summary>
+		public float value
+		{
+			get { return m_Value; }
+			set { m_Value = Mathf.Clamp01(value); }
+		}
+
+		/// <summary>The handle's share of the bar, kept from 0 to 1.</summary>
+		public float size
+		{
+			get { return m_Size; }
+			set { m_Size = Mathf.Clamp01(value); }
+		}
+	}
+
 	public class CanvasScaler : UIBehaviour
 	{
 		public Vector2 referenceResolution = new Vector2(800, 600);
@@ -86,6 +105,13 @@ namespace UnityEngine
 {
 	public sealed class Canvas : Behaviour
 	{
+		public bool overrideSorting;
+		public int sortingOrder;
+	}
+
+	public class Renderer : Component
+	{
+		public int sortingOrder;
 	}
 
 	public class Camera : Behaviour

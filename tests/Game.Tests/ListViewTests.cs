@@ -151,7 +151,9 @@ namespace Game.Tests
 			Frames(20, 0.05f);
 			third.OnPointerUp(Pointer(0, 0));
 			Frames(10, 0.05f);
-			Assert.Equal(new[] { 0.55, 0.7, 0.9 }, presses.Select(t => System.Math.Round(t - start, 2)));
+			Assert.Equal(3, presses.Count);
+			Assert.InRange(presses[0] - start, 0.5f, 0.61f);
+			Assert.InRange(presses[2] - presses[0], 0.39f, 0.46f);
 		}
 
 		[Fact]

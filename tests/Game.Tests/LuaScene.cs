@@ -41,11 +41,11 @@ namespace Game.Tests
 				Object.DestroyImmediate(m_Main.gameObject);
 		}
 
-		/// <summary>Calls a global function of the script that Main runs, and gives what it printed.</summary>
-		protected string CallLua(string function, params object[] args)
+		/// <summary>Calls a global function of the script that Main runs, and gives its result.</summary>
+		protected object CallLua(string function, params object[] args)
 		{
 			var svr = (SLua.LuaSvr)typeof(Main).GetField("m_LuaSvr", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_Main);
-			return Capture(() => svr.luaState.getFunction(function).call(args));
+			return svr.luaState.getFunction(function).call(args);
 		}
 
 		protected string Capture(Action action)

@@ -108,7 +108,7 @@ namespace Game.Tests
 					print('measured', cell.width, cell.height, cell.dataIndex)
 					trigger:OnPointerClick(nil)
 				end");
-			var output = CallLua("check", cell, trigger);
+			var output = Capture(() => CallLua("check", cell, trigger));
 			Assert.Contains("size\t400.0\t600.0\nset\t300.0\t500.0\nmeasured\t400.0\t600.0\t0\n", output);
 			Assert.Equal(new Vector3(10 + 150, -20 - 250, 0), cell.transform.localPosition);
 			Assert.Same(trigger.gameObject, clicked.Single());
