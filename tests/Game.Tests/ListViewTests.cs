@@ -148,12 +148,10 @@ namespace Game.Tests
 
 			float start = Time.time;
 			third.OnPointerDown(Pointer(0, 0));
-			Frames(20, 0.05f);
+			Frames(16, 1f / 16);
 			third.OnPointerUp(Pointer(0, 0));
-			Frames(10, 0.05f);
-			Assert.Equal(3, presses.Count);
-			Assert.InRange(presses[0] - start, 0.5f, 0.61f);
-			Assert.InRange(presses[2] - presses[0], 0.39f, 0.46f);
+			Frames(8, 1f / 16);
+			Assert.Equal(new[] { 0.5625, 0.75, 0.9375 }, presses.Select(t => System.Math.Round(t - start, 4)));
 		}
 
 		[Fact]

@@ -77,7 +77,7 @@ namespace Game.Tests
 		static List<string> Fetch(HTTPSocket socket, int port, int count)
 		{
 			var bodies = new List<string>();
-			Action<SocketEvent> onData = e => bodies.Add(Encoding.ASCII.GetString(e.data.GetBytes()));
+			Action<SocketEvent> onData = e => bodies.Add(Encoding.ASCII.GetString(e.data.GetBytes()) + " " + socket.responseHeaders["Content-Length"]);
 			socket.AddEventListener<SocketEvent>(SocketEvent.DATA, onData, 0);
 			socket.ConnectAndSend("127.0.0.1", port, "GET / HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n");
 			FramesUntil(() => bodies.Count == count);
@@ -91,17 +91,16 @@ namespace Game.Tests
 			var socket = new HTTPSocket();
 			using (var server = new LocalTcpServer(s => Reply(s, "HTTP/1.1 200 OK\r\nContent-Len", "gth: 11\r\nX-Other: 1\r\n\r\nhello", " world")))
 			{
-				Assert.Equal(new[] { "hello world" }, Fetch(socket, server.port, 1));
-				Assert.Equal("11", socket.responseHeaders["Content-Length"]);
+				Assert.Equal(new[] { "hello world 11" }, Fetch(socket, server.port, 1));
 			}
 			using (var server = new LocalTcpServer(s => Reply(s, "HTTP/1.1 200 OK\r\nTransfer-Encoding: chunked\r\n\r\n5\r\nhel",
 				"lo\r\n1", "a\r\nabcdefghijklmnopqrstuvwxyz\r\n0\r\n\r\n")))
 			{
-				Assert.Equal(new[] { "hello", "abcdefghijklmnopqrstuvwxyz" }, Fetch(socket, server.port, 2));
+				Assert.Equal(new[] { "hello ", "abcdefghijklmnopqrstuvwxyz " }, Fetch(socket, server.port, 2));
 			}
 			using (var server = new LocalTcpServer(s => Reply(s, "HTTP/1.1 200 OK\r\nContent-Length: 3\r\n\r\nbye")))
 			{
-				Assert.Equal(new[] { "bye" }, Fetch(socket, server.port, 1));
+				Assert.Equal(new[] { "bye 3" }, Fetch(socket, server.port, 1));
 			}
 			socket.Close();
 		}
