@@ -8,12 +8,11 @@ public class BackgroundController : MonoBehaviour {
     public List<BackgroundParallax> Backgrounds;
 
     /// <summary>
-    /// Bottom edge of the up texture in local space: its centre Y minus half of flexibleHeight, so
-    /// flexibleHeight is treated as the height.
+    /// Bottom edge of the up texture in local space: its centre Y minus half its height.
     /// </summary>
     public float UpTexBottomLocalY {
         get {
-            return UpTexture.transform.localPosition.y - UpTexture.flexibleHeight * 0.5f;
+            return UpTexture.transform.localPosition.y - UpTexture.rectTransform.rect.height * 0.5f;
         }
     }
 

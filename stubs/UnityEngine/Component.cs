@@ -30,6 +30,12 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>The object's Renderer, as Unity 4 gave it.</summary>
+		public Renderer renderer
+		{
+			get { return GetComponent<Renderer>(); }
+		}
+
 		public string tag
 		{
 			get { return m_GameObject.tag; }

@@ -83,12 +83,34 @@ namespace UnityEngine
 
 	public class Material : Object
 	{
-		Dictionary<string, Vector2> m_Offsets = new Dictionary<string, Vector2>();
-		Dictionary<string, Vector2> m_Scales = new Dictionary<string, Vector2>();
+		readonly Dictionary<string, Vector2> m_Offsets = new Dictionary<string, Vector2>();
+		readonly Dictionary<string, Vector2> m_Scales = new Dictionary<string, Vector2>();
+		readonly Dictionary<string, float> m_Floats = new Dictionary<string, float>();
 
 		public Material(Shader shader)
 		{
 			this.shader = shader;
+		}
+
+		/// <summary>A copy of the source's shader and properties.</summary>
+		public Material(Material source)
+		{
+			shader = source.shader;
+			name = source.name;
+			m_Offsets = new Dictionary<string, Vector2>(source.m_Offsets);
+			m_Scales = new Dictionary<string, Vector2>(source.m_Scales);
+			m_Floats = new Dictionary<string, float>(source.m_Floats);
+		}
+
+		public void SetFloat(string propertyName, float value)
+		{
+			m_Floats[propertyName] = value;
+		}
+
+		public float GetFloat(string propertyName)
+		{
+			float value;
+			return m_Floats.TryGetValue(propertyName, out value) ? value : 0f;
 		}
 
 		public Shader shader { get; set; }

@@ -112,6 +112,7 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		public int sortingOrder;
+		public Material material;
 	}
 
 	public class Camera : Behaviour
