@@ -36,12 +36,6 @@ namespace UnityEngine
 			get { return GetComponent<Renderer>(); }
 		}
 
-		public string tag
-		{
-			get { return m_GameObject.tag; }
-			set { m_GameObject.tag = value; }
-		}
-
 		public T GetComponent<T>()
 		{
 			return m_GameObject.GetComponent<T>();
@@ -55,11 +49,6 @@ namespace UnityEngine
 		public Component[] GetComponents(Type type)
 		{
 			return m_GameObject.GetComponents(type);
-		}
-
-		public T[] GetComponents<T>()
-		{
-			return m_GameObject.GetComponents<T>();
 		}
 
 		public T GetComponentInChildren<T>()
@@ -213,25 +202,6 @@ namespace UnityEngine
 	{
 	}
 
-	public abstract class CustomYieldInstruction : IEnumerator
-	{
-		public abstract bool keepWaiting { get; }
-
-		public object Current
-		{
-			get { return null; }
-		}
-
-		public bool MoveNext()
-		{
-			return keepWaiting;
-		}
-
-		public void Reset()
-		{
-		}
-	}
-
 	/// <summary>A running coroutine; yielding it waits until it ends.</summary>
 	public sealed class Coroutine : YieldInstruction
 	{
@@ -274,7 +244,7 @@ namespace UnityEngine
 			}
 			m_Wait = m_Routine.Current;
 			var nested = m_Wait as IEnumerator;
-			if (nested != null && !(m_Wait is CustomYieldInstruction))
+			if (nested != null)
 				m_Wait = m_Owner.StartCoroutine(nested);
 			m_WaitFrame = Time.frameCount;
 			var seconds = m_Wait as WaitForSeconds;
@@ -292,9 +262,6 @@ namespace UnityEngine
 			var other = m_Wait as Coroutine;
 			if (other != null)
 				return other.m_Done;
-			var custom = m_Wait as CustomYieldInstruction;
-			if (custom != null)
-				return !custom.keepWaiting;
 			if (m_Wait is WaitForSeconds)
 				return Time.time >= m_WaitUntil;
 			return Time.frameCount > m_WaitFrame;

@@ -17,7 +17,6 @@ namespace UnityEngine
 		internal bool m_DontDestroyOnLoad;
 
 		public int layer;
-		public string tag = "Untagged";
 
 		public GameObject() : this("New Game Object")
 		{
@@ -28,12 +27,6 @@ namespace UnityEngine
 			this.name = name;
 			CreateComponent(typeof(Transform));
 			s_All.Add(this);
-		}
-
-		public GameObject(string name, params Type[] components) : this(name)
-		{
-			foreach (var type in components)
-				AddComponent(type);
 		}
 
 		public Transform transform
@@ -185,11 +178,6 @@ namespace UnityEngine
 		public Component[] GetComponents(Type type)
 		{
 			return m_Components.FindAll(c => type.IsInstanceOfType(c)).ToArray();
-		}
-
-		public T[] GetComponents<T>()
-		{
-			return ConvertAll<T>(GetComponents(typeof(T)));
 		}
 
 		public T GetComponentInChildren<T>()

@@ -73,11 +73,6 @@ namespace UnityEngine
 				PlayerLoop.DeferDestroy(obj);
 		}
 
-		public static void Destroy(Object obj, float t)
-		{
-			Destroy(obj);
-		}
-
 		public static void DestroyImmediate(Object obj)
 		{
 			if (IsNull(obj))
@@ -118,11 +113,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			return (T)Instantiate((Object)original);
-		}
-
 		/// <summary>
 		/// Copies a GameObject hierarchy with its components and their serialized fields. References
 		/// to objects inside the copied hierarchy point at the copies; others are kept.
@@ -156,7 +146,6 @@ namespace UnityEngine
 			var go = new GameObject(src.name);
 			map[src] = go;
 			go.layer = src.layer;
-			go.tag = src.tag;
 			go.hideFlags = src.hideFlags;
 			go.m_ActiveSelf = src.m_ActiveSelf;
 			foreach (var c in src.m_Components)

@@ -23,7 +23,6 @@ namespace UnityEngine
 		{
 			Time.deltaTime = Time.unscaledDeltaTime = deltaTime;
 			Time.time += deltaTime;
-			Time.unscaledTime += deltaTime;
 			Time.realtimeSinceStartup += deltaTime;
 			Time.frameCount++;
 			RunStarts();

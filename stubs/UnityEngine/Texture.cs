@@ -29,11 +29,6 @@ namespace UnityEngine
 			return block;
 		}
 
-		public Color[] GetPixels()
-		{
-			return GetPixels(0, 0, width, height);
-		}
-
 		public void SetPixels(Color[] colors)
 		{
 			if (colors.Length != m_Pixels.Length)

@@ -54,12 +54,6 @@ namespace UnityEngine
 			set { m_LocalRotation = m_Parent == null ? value : Quaternion.Inverse(m_Parent.rotation) * value; }
 		}
 
-		public Vector3 eulerAngles
-		{
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value); }
-		}
-
 		public Vector3 lossyScale
 		{
 			get { return m_Parent == null ? m_LocalScale : Vector3.Scale(m_Parent.lossyScale, m_LocalScale); }
@@ -142,14 +136,6 @@ namespace UnityEngine
 				parent.m_Children.Add(this);
 		}
 
-		public bool IsChildOf(Transform parent)
-		{
-			for (var t = this; t != null; t = t.m_Parent)
-				if (t == parent)
-					return true;
-			return false;
-		}
-
 		public int GetSiblingIndex()
 		{
 			return m_Parent == null ? 0 : m_Parent.m_Children.IndexOf(this);
@@ -167,19 +153,6 @@ namespace UnityEngine
 		public void SetAsLastSibling()
 		{
 			SetSiblingIndex(int.MaxValue);
-		}
-
-		public void SetAsFirstSibling()
-		{
-			SetSiblingIndex(0);
-		}
-
-		public Transform Find(string name)
-		{
-			foreach (var child in m_Children)
-				if (child.name == name)
-					return child;
-			return null;
 		}
 
 		/// <summary>Puts this transform in the place of the GameObject's current one, as RectTransform does when added.</summary>

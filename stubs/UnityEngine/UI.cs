@@ -16,11 +16,6 @@ namespace UnityEngine.Events
 			m_Listeners.Add(call);
 		}
 
-		public void RemoveListener(UnityAction call)
-		{
-			m_Listeners.Remove(call);
-		}
-
 		public void Invoke()
 		{
 			foreach (var listener in m_Listeners.ToArray())

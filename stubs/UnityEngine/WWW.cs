@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-	public class WWW : CustomYieldInstruction, IDisposable
+	public class WWW : IDisposable
 	{
 		static readonly HttpClient s_Client = new HttpClient(new HttpClientHandler { AutomaticDecompression = System.Net.DecompressionMethods.None })
 		{
@@ -117,11 +117,6 @@ namespace UnityEngine
 		public bool isDone
 		{
 			get { return m_IsDone; }
-		}
-
-		public override bool keepWaiting
-		{
-			get { return !m_IsDone; }
 		}
 
 		/// <summary>Null or empty when the request succeeded.</summary>

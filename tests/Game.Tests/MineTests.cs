@@ -36,7 +36,7 @@ namespace Game.Tests
 
 		static Image Sprite(Block block)
 		{
-			return block.View.ViewRoot.transform.Find("Block_Sp").GetComponent<Image>();
+			return ComponentTool.FindChildComponent<Image>("Block_Sp", block.View.ViewRoot);
 		}
 
 		public override void Dispose()
