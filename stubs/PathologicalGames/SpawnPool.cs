@@ -1,5 +1,4 @@
-// Stand-in for the pooling asset's SpawnPool and SpawnPoolsDict: a pool component that joins
-// PoolManager.Pools when it wakes, and the dictionary of pools by name.
+// Stand-in for the pooling asset's SpawnPool (joins PoolManager.Pools when it wakes) and SpawnPoolsDict.
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

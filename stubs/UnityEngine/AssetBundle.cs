@@ -1,6 +1,4 @@
-// Stand-in for the Unity engine: asset bundles, TextAsset and Resources. A bundle here is a zip
-// archive with one entry per asset, named by the asset's path; Resources is the Resources folder
-// under Application.dataPath. Every asset loads as a TextAsset.
+// Stand-in for the Unity engine: asset bundles (zip archives, one entry per asset path), TextAsset and Resources.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine: the clipboard (TextEditor, GUIUtility) and the Android bridge,
-// with a plain device behind it that answers from the stand-in Application.
+// Stand-in for the Unity engine: the clipboard (TextEditor, GUIUtility) and the Android bridge to a plain device.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine: UnityEngine.EventSystems, the UI base behaviour, pointer events
-// and their handler interfaces. Nothing raises the events by itself; a caller passes them on.
+// Stand-in for the Unity engine: UnityEngine.EventSystems, pointer events and their handlers (a caller raises them).
 namespace UnityEngine.EventSystems
 {
 	public class UIBehaviour : MonoBehaviour

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Mathf, Color, Color32, Rect and Bounds, with Unity's formulas.
+// Stand-in for the Unity engine: Mathf, Color and Color32, with Unity's formulas.
 using System;
 using System.Globalization;
 

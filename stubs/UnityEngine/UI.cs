@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine: the UnityEngine.UI components and UnityEvents the scripts use.
-// They hold their settings and draw nothing.
+// Stand-in for the Unity engine: the UnityEngine.UI components and UnityEvents the scripts use; they draw nothing.
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
 
