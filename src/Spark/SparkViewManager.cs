@@ -100,10 +100,7 @@ namespace Spark
 		static SparkView Create(LuaTable view, bool mask, GameObject parent)
 		{
 			var go = SparkTools.AddChild(parent != null ? parent : root);
-			var rect = go.AddComponent<RectTransform>();
-			rect.anchorMin = Vector2.zero;
-			rect.anchorMax = Vector2.one;
-			rect.offsetMin = rect.offsetMax = Vector2.zero;
+			Stretch(go.AddComponent<RectTransform>());
 			var sparkView = go.AddComponent<SparkView>();
 			sparkView.view = view;
 			go.name = sparkView.viewName;
@@ -111,9 +108,7 @@ namespace Spark
 			{
 				var image = SparkTools.AddChild<Image>(go);
 				image.color = maskColor;
-				image.rectTransform.anchorMin = Vector2.zero;
-				image.rectTransform.anchorMax = Vector2.one;
-				image.rectTransform.offsetMin = image.rectTransform.offsetMax = Vector2.zero;
+				Stretch(image.rectTransform);
 			}
 			var prefabPath = view["prefab"] as string;
 			var prefab = prefabPath == null ? null : Assets.Load(prefabPath, typeof(GameObject)) as GameObject;
@@ -122,6 +117,20 @@ namespace Spark
 			else
 				Debug.LogWarning("SparkViewManager: no prefab " + prefabPath + "; the view stays blank.");
 			return sparkView;
+		}
+
+		/// <summary>Makes the rect fill its parent.</summary>
+		static void Stretch(RectTransform rect)
+		{
+			rect.anchorMin = Vector2.zero;
+			rect.anchorMax = Vector2.one;
+			rect.offsetMin = rect.offsetMax = Vector2.zero;
+		}
+
+		static void Discard(SparkView view)
+		{
+			m_Views.Remove(view);
+			Object.Destroy(view.gameObject);
 		}
 
 		static void Focus(SparkView view)
@@ -144,14 +153,9 @@ namespace Spark
 				return;
 			view.view.invoke("onClose", view.view, view.gameObject);
 			if (cache)
-			{
 				view.gameObject.SetActive(false);
-			}
 			else
-			{
-				m_Views.Remove(view);
-				Object.Destroy(view.gameObject);
-			}
+				Discard(view);
 		}
 
 		/// <summary>Closes every open view; without cache, the cached ones go too.</summary>
@@ -162,10 +166,7 @@ namespace Spark
 				if (IsOpen(view))
 					Close(view, cache);
 				else if (!cache)
-				{
-					m_Views.Remove(view);
-					Object.Destroy(view.gameObject);
-				}
+					Discard(view);
 			}
 		}
 
