@@ -78,10 +78,10 @@ namespace SLua
 			return true;
 		}
 
-		/// <summary>A number read as int or long truncates; integers and floats are both taken.</summary>
+		/// <summary>A number read as int or long truncates; integers and floats are both taken. An int wraps to 32 bits.</summary>
 		public static bool checkType(IntPtr l, int p, out int v)
 		{
-			v = (int)Number(l, p);
+			v = (int)(long)Number(l, p);
 			return true;
 		}
 
@@ -227,7 +227,7 @@ namespace SLua
 				case LuaType.Number:
 					return t.IsEnum || (t.IsPrimitive && t != typeof(bool) && t != typeof(char) && t != typeof(IntPtr));
 				case LuaType.String:
-					return t == typeof(string) || t == typeof(byte[]) || (t == typeof(char) && lua.RawLen(p) == 1);
+					return t == typeof(string) || t == typeof(byte[]) || t == typeof(Type) || (t == typeof(char) && lua.RawLen(p) == 1);
 				case LuaType.Table:
 					return t == typeof(LuaTable) || typeof(IDictionary).IsAssignableFrom(t)
 						|| (t == typeof(Type) && LuaState.Get(l).TypeOfTable(lua, p) != null);

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using KeraLua;
@@ -12,7 +13,7 @@ namespace SLua
 	public class LuaState
 	{
 		const string Bootstrap = @"
-local csprint, gc, tostr = ...
+local csprint, gc, tostr, csindex = ...
 local ERR = {}
 local function check(first, ...)
 	if rawequal(first, ERR) then error((...), 2) end
@@ -43,7 +44,12 @@ local function defclass(name, T, methods, getters, setters, sgetters, ssetters, 
 	end
 	setmetatable(T, {
 		__index = function(t, k) local g = sgetters[k] if g ~= nil then return g(t) end end,
-		__newindex = function(t, k, v) local s = ssetters[k] if s ~= nil then s(t, v) else rawset(t, k, v) end end,
+		__newindex = function(t, k, v)
+			local s = ssetters[k]
+			if s ~= nil then s(t, v)
+			elseif sgetters[k] ~= nil then error(name .. ': no property ' .. tostring(k) .. ' to set', 2)
+			else rawset(t, k, v) end
+		end,
 		__call = ctor,
 	})
 	local scope = _G
@@ -58,7 +64,7 @@ local function defclass(name, T, methods, getters, setters, sgetters, ssetters, 
 	return mt
 end
 return ERR, wrap, defclass, setmetatable({}, {__mode = 'v'}), setmetatable({}, {__mode = 'k'}),
-	{__gc = gc, __tostring = tostr, __name = 'object'},
+	{__gc = gc, __tostring = tostr, __name = 'object', __index = wrap(csindex)},
 	function(t, k) return t[k] end, function(t, k, v) t[k] = v end
 ";
 
@@ -100,7 +106,8 @@ return ERR, wrap, defclass, setmetatable({}, {__mode = 'v'}), setmetatable({}, {
 			PushCallback(Print);
 			PushCallback(Collect);
 			PushCallback(ToLuaString);
-			if (L.PCall(3, 8, 0) != LuaStatus.OK)
+			PushCallback(ReadMember);
+			if (L.PCall(4, 8, 0) != LuaStatus.OK)
 				throw new Exception(L.ToString(-1));
 			m_NewIndexRef = L.Ref(LuaRegistry.Index);
 			m_IndexRef = L.Ref(LuaRegistry.Index);
@@ -199,6 +206,21 @@ return ERR, wrap, defclass, setmetatable({}, {__mode = 'v'}), setmetatable({}, {
 		{
 			var o = Get(l).ToObject(Thread(l), 1);
 			Thread(l).PushString(o == null ? "null" : o.ToString());
+			return 1;
+		}
+
+		/// <summary>__index of an object whose type has no binding: its public instance field or property of that name, or nil.</summary>
+		static int ReadMember(IntPtr l)
+		{
+			var lua = Thread(l);
+			var o = Get(l).UserDataObject(lua, 1);
+			var name = lua.Type(2) == LuaType.String ? lua.ToString(2, false) : "";
+			var property = o.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+			var field = o.GetType().GetField(name, BindingFlags.Public | BindingFlags.Instance);
+			if (property != null && property.GetIndexParameters().Length == 0)
+				Get(l).Push(lua, property.GetValue(o));
+			else
+				Get(l).Push(lua, field != null ? field.GetValue(o) : null);
 			return 1;
 		}
 

@@ -57,10 +57,11 @@ namespace Game.Tests
 				print('index', Spark.Assets.InitWithContentOfFile('index'))
 				print('title', tostring(Spark.Assets.Load('ui/title.txt')))
 				print('fallback', tostring(Spark.Assets.Load('ui/fallback.txt')))
+				print('typed', Spark.Assets.Load('ui/title.txt', 'UnityEngine.TextAsset').text)
 				Spark.Assets.UnloadBundles(true)
 				print('unloaded')
 			end");
-			Assert.Contains("index\ttrue\ntitle\ttitle (UnityEngine.TextAsset)\nfallback\tfallback (UnityEngine.TextAsset)\nunloaded\n", output);
+			Assert.Contains("index\ttrue\ntitle\ttitle (UnityEngine.TextAsset)\nfallback\tfallback (UnityEngine.TextAsset)\ntyped\tTitle\nunloaded\n", output);
 		}
 
 		[Fact]

@@ -47,8 +47,10 @@ namespace Game.Tests
 			var output = RunMain(@"function main(app)
 				local B = sysutil.Bitwise
 				print(B.band(12, 10), B.bor(12, 10), B.bnot(0), B.lshift(1, 4), B.rshift(-16, 2), B.band(7.9, 3))
+				print('wrapped', B.band(-1, 0xFFFFFFFF), B.bor(0x80000000, 1))
 			end");
 			Assert.Contains("8\t14\t-1\t16\t-4\t3\n", output);
+			Assert.Contains("wrapped\t-1\t-2147483647\n", output);
 		}
 
 		[Fact]
@@ -61,7 +63,12 @@ namespace Game.Tests
 				e.MsgName = 'x'
 				e.MsgValue = {1}
 				print(e.MsgName, type(e.MsgValue), e.MsgValue[1])
+				local version = Spark.SparkTools.version
+				local ok, err = pcall(function() Spark.SparkTools.version = '9.9' end)
+				print('read-only', ok, err, Spark.SparkTools.version == version)
 			end");
+			Assert.Contains("read-only\tfalse\t", output);
+			Assert.Contains("main.lua:9: Spark.SparkTools: no property version to set\ttrue\n", output);
 			Assert.Contains("hit\t3\n", output);
 			Assert.Contains("x\ttable\t1\n", output);
 		}

@@ -1,3 +1,4 @@
+using System.Text;
 using Assets.Game.Scripts;
 using UnityEngine;
 using Xunit;
@@ -54,6 +55,18 @@ namespace Game.Tests
 			output = Capture(() => PlayerLoop.Pause(false));
 			Assert.DoesNotContain("a\tfalse", output);
 			Assert.Contains("b\tfalse\n", output);
+		}
+
+		[Fact]
+		public void LuaReadsTheFieldsAndPropertiesOfAnObjectWithoutABinding()
+		{
+			using (var server = new LocalHttpServer((r, response) => LocalHttpServer.Write(response, Encoding.UTF8.GetBytes("ok"))))
+			{
+				var output = RunMainUntil(@"function main(app)
+					Spark.HTTPRequest.Get('" + server.url + @"', nil, function(r) print('reply', r.text, #r.bytes, r.error, r.none) end)
+				end", "reply");
+				Assert.Contains("reply\tok\t2\tnil\tnil\n", output);
+			}
 		}
 
 		[Fact]
