@@ -145,13 +145,13 @@ namespace Spark
 		}
 		
 		/// <summary>
-		/// Resets the counters except requestTotal, which already counts the items loaded before
-		/// Start.
+		/// Resets the counters; requestTotal counts the items queued when the batch starts.
 		/// </summary>
 		public void Start()
 		{
 			_errorCount = 0;
 			_requestLoaded = 0;
+			_requestTotal = _queues.Count;
 			_bytesLoaded = 0;
 			_bytesTotal = 0;
 			_running = true;

@@ -32,6 +32,13 @@ namespace UnityEngine
 		public WWW(string url, byte[] postData, Dictionary<string, string> headers)
 		{
 			this.url = url;
+			Uri uri;
+			if (!Uri.TryCreate(url, UriKind.Absolute, out uri))
+			{
+				m_Error = "malformed URL: " + url;
+				m_IsDone = true;
+				return;
+			}
 			if (url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
 			{
 				Task.Run(() => ReadFile(new Uri(url).LocalPath));

@@ -72,6 +72,8 @@ namespace Game.Tests
 			}
 			var dead = Wait(cb => HTTPRequest.Get("http://127.0.0.1:" + LocalHttpServer.FreePort() + "/", cb));
 			Assert.False(string.IsNullOrEmpty(dead.error));
+			var malformed = Wait(cb => HTTPRequest.Get("http://", cb));
+			Assert.False(string.IsNullOrEmpty(malformed.error));
 		}
 
 		[Fact]
@@ -116,16 +118,24 @@ namespace Game.Tests
 					for kind in pairs(counts) do
 						loader:AddEventListener(kind, function() counts[kind] = counts[kind] + 1 end, 0)
 					end
+					local rounds = 0
 					loader:AddEventListener('complete', function()
-						print('complete', counts.progress > 0, counts.requestComplete, counts.error,
+						rounds = rounds + 1
+						print('complete', rounds, counts.progress > 0, counts.requestComplete, counts.error,
 							loader.errorCount, loader.requestLoaded, loader.requestTotal, loader.running)
+						if rounds == 1 then
+							loader:Load('" + server.url + @"c.txt', 2)
+							loader:Start()
+						end
 					end, 0)
 					loader:Load('" + server.url + @"a.txt', 2)
 					loader:Load('" + server.url + @"missing.txt', 2)
 					loader:Load('" + server.url + @"b.txt', 2)
 					loader:Start()
-				end", "complete");
-				Assert.Contains("complete\ttrue\t2\t1\t1\t3\t3\tfalse\n", output);
+				end", "complete\t2");
+				Assert.Contains("complete\t1\ttrue\t2\t1\t1\t3\t3\tfalse\n", output);
+				Assert.Contains("complete\t2\ttrue\t3\t1\t0\t1\t1\tfalse\n", output);
+				Assert.Equal("content of /c.txt", File.ReadAllText(Path.Combine(SparkTools.assetsPath, "c.txt")));
 				Assert.Equal(3, server.requests.Count(r => r.path == "/missing.txt"));
 				Assert.Equal("content of /a.txt", File.ReadAllText(Path.Combine(SparkTools.assetsPath, "a.txt")));
 				Assert.Equal("content of /b.txt", File.ReadAllText(Path.Combine(SparkTools.assetsPath, "b.txt")));
