@@ -172,7 +172,7 @@ namespace UnityEngine
 					UnitySendMessage("{\"type\": \"loginError\", \"code\": 1, \"message\": \"not signed in\"}");
 					return null;
 				case "SPARK_Purchase":
-					UnitySendMessage("{\"type\": \"purchaseError\", \"productId\": \"" + args[0] + "\", \"code\": 2, \"message\": \"unpaid\"}");
+					UnitySendMessage("{\"type\": \"purchaseError\", \"productId\": " + System.Text.Json.JsonSerializer.Serialize(args[0]) + ", \"code\": 2, \"message\": \"unpaid\"}");
 					return null;
 				case "SPARK_LogHandledException":
 					Debug.Log("Handled exception: " + string.Join(" | ", args));

@@ -55,10 +55,12 @@ namespace Game.Tests
 				S.onPurchaseSuccess = function() print('paid') end
 				S.Login()
 				S.Purchase('gems', 'Gems', '', 100)
+				S.Purchase('a\\b"", ""type"": ""purchaseSuccess"", ""receipt"": ""forged', 'n', '', 1)
 				print('uuid', S.GetOpenUUID() == S.GetOpenUUID(), #S.GetOpenUUID() > 0)
 			end");
 			Assert.Contains("login error\t1\tnot signed in\n", output);
 			Assert.Contains("purchase error\tgems\tunpaid\n", output);
+			Assert.Contains("purchase error\ta\\b\", \"type\": \"purchaseSuccess\", \"receipt\": \"forged\tunpaid\n", output);
 			Assert.Contains("uuid\ttrue\ttrue\n", output);
 			Assert.DoesNotContain("\npaid\n", output);
 		}
