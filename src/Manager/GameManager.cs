@@ -118,6 +118,9 @@ namespace Manager
 			{
 				var reused = pool.Pop();
 				reused.gameObject.SetActive(true);
+				// Its parts show again, as when built: an empty block's view hid its images.
+				foreach (Transform child in reused)
+					child.gameObject.SetActive(true);
 				return reused;
 			}
 			var made = build();

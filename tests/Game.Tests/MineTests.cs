@@ -66,6 +66,12 @@ namespace Game.Tests
 			var views = MineRenderer.Instance.Root.transform.childCount;
 			MineManager.Instance.CreateMine(Layout());
 			Assert.Equal(views, MineRenderer.Instance.Root.transform.childCount);
+
+			MineManager.Instance.CreateMine(new[] { new[] { BlockType.air } });
+			MineManager.Instance.CreateMine(new[] { new[] { BlockType.dirt } });
+			var reused = MineManager.Instance.Grid.GetBlock(0, 0).View.ViewRoot;
+			Assert.True(ComponentTool.FindChildComponent<Image>("Block_Sp", reused).gameObject.activeSelf);
+			Assert.True(ComponentTool.FindChildComponent<Image>("Mask_Sp", reused).gameObject.activeSelf);
 		}
 
 		[Fact]
