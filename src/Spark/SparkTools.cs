@@ -280,7 +280,7 @@ namespace Spark
 
 		public static void LoadView(GameObject go, GameObject prefab){
 			var newGO = AddChild (go, prefab);
-			if (newGO.layer != go.layer)
+			if (prefab.layer != go.layer)
 				SetLayer (newGO, go.layer);
 			var dst = go.transform;
 			var src = newGO.transform;

@@ -861,6 +861,7 @@ namespace Spark
              
                 if (cell != null)
                 {
+                    cell.dataIndex = i;
                     cell.SetPosition(v.positon.x, v.positon.y, m_Axis == 0);
                 }
                 maxPosition[m_Axis] += mCellOffest[m_Axis];

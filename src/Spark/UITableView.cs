@@ -350,6 +350,13 @@ namespace Spark
 		public void InsertData(int index, object data, string identifier = "")
 		{
 			m_Values.Insert(index, CreateValue(data, identifier));
+			for (var i = 0; i < m_Selections.Count; ++i)
+			{
+				if (m_Selections[i] >= index)
+				{
+					m_Selections[i] += 1;
+				}
+			}
 			++m_Checksum;
 			m_Dirty = true;
 		}
@@ -804,6 +811,7 @@ namespace Spark
 
 		public void OnBeginDrag(PointerEventData eventData)
 		{
+			Scheduler.Remove(ref m_LongPressHandle);
 			if (eventData.button != PointerEventData.InputButton.Left)
 			{
 				return;

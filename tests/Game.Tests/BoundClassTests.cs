@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -6,7 +7,7 @@ namespace Game.Tests
 	public class BoundClassTests : LuaScene
 	{
 		[Fact]
-		public void SparkToolsFindFollowsPathsAtAnyDepth()
+		public void SparkToolsFindFollowsPathsAtAnyDepthAndLoadsAViewOnItsParentsLayer()
 		{
 			var output = RunMain(@"function main(app)
 				local T = Spark.SparkTools
@@ -17,8 +18,20 @@ namespace Game.Tests
 				print(T.Find(root, 'New Game Object/New Game Object/New Game Object') == b)
 				print(T.Find(root, '/New Game Object//New Game Object') == x)
 				print(T.Find(root, 'New Game Object/') == nil, T.Find(root, 'none') == nil)
-			end");
+			end
+			function load(parent, prefab) Spark.SparkTools.LoadView(parent, prefab) end");
 			Assert.Contains("true\ntrue\ntrue\ttrue\n", output);
+
+			var parent = new GameObject("Parent");
+			parent.AddComponent<RectTransform>();
+			parent.layer = 5;
+			var prefab = PlayerLoop.MakePrefab(new GameObject("View"));
+			prefab.AddComponent<RectTransform>();
+			new GameObject("Title").transform.SetParent(prefab.transform, false);
+			CallLua("load", parent, prefab);
+			Frames(1);
+			Assert.Equal("Title", parent.transform.GetChild(0).name);
+			Assert.Equal(5, parent.transform.GetChild(0).gameObject.layer);
 		}
 
 		[Fact]

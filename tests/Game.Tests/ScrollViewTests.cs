@@ -69,6 +69,14 @@ namespace Game.Tests
 			Assert.Equal(-1200, Content.anchoredPosition.x);
 			Assert.Equal(3, m_Pages.Last());
 			Assert.Equal(new Vector3(1400, -300, 0), m_Scroll.GetCell(3).transform.localPosition);
+
+			var page1 = m_Scroll.GetCell(1);
+			m_Scroll.InsertData(1, "new");
+			Frames(2);
+			Assert.Equal("page1", m_Scroll.GetData(page1));
+			m_Scroll.RemoveData(page1);
+			Frames(2);
+			Assert.Equal(new object[] { "page0", "new", "page2" }, new[] { 0, 1, 2 }.Select(m_Scroll.GetData));
 		}
 
 		[Fact]

@@ -137,9 +137,13 @@ namespace Game.Tests
 		{
 			Grid(30);
 			var trigger = m_Table.GetCell(1).GetComponentInChildren<UITableViewCellTrigger>();
+			var longPresses = 0;
+			m_Table.onLongPress = (view, cell, target) => longPresses++;
+			trigger.OnPointerDown(Pointer(0, 0));
 			trigger.OnBeginDrag(Pointer(0, 0));
 			trigger.OnDrag(Pointer(0, 120));
 			Frames(1);
+			trigger.OnPointerUp(Pointer(0, 120));
 			trigger.OnPointerClick(Pointer(0, 120));
 			trigger.OnEndDrag(Pointer(0, 120));
 			Assert.Equal(120, Content.anchoredPosition.y, 0.5);
@@ -150,6 +154,8 @@ namespace Game.Tests
 			toggle.GetComponent<UITableViewCellTrigger>().OnPointerClick(Pointer(0, 0));
 			Assert.True(toggle.isOn);
 			Assert.Equal(5, m_Table.selectedIndex);
+			Frames(30, 0.05f);
+			Assert.Equal(0, longPresses);
 		}
 
 		[Fact]
@@ -193,6 +199,8 @@ namespace Game.Tests
 			Frames(1);
 			Assert.Equal("first", m_Shows[m_Table.GetCell(0)]);
 			Assert.Equal("item0", m_Shows[m_Table.GetCell(1)]);
+			Assert.Equal(4, m_Table.selectedIndex);
+			Assert.False(m_Table.IsSelected(3));
 			m_Table.SetData(2, "second", "a");
 			m_Table.ReplaceData("item5", "fifth", "b");
 			Frames(1);
