@@ -39,6 +39,7 @@ namespace Game.Tests
 		{
 			if (m_Main != null)
 				Object.DestroyImmediate(m_Main.gameObject);
+			base.Dispose();
 		}
 
 		/// <summary>Calls a global function of the script that Main runs, and gives its result.</summary>

@@ -26,8 +26,16 @@ namespace Game.Tests
 			Application.temporaryCachePath = Path.Combine(m_Data, "Cache");
 		}
 
+		/// <summary>Removes the data folder; a file a worker thread still holds leaves it in place.</summary>
 		public virtual void Dispose()
 		{
+			try
+			{
+				Directory.Delete(m_Data, true);
+			}
+			catch (IOException)
+			{
+			}
 		}
 
 		/// <summary>
