@@ -41,7 +41,7 @@ namespace UnityEngine
 			}
 			if (url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
 			{
-				Task.Run(() => ReadFile(new Uri(url).LocalPath));
+				Task.Run(() => ReadFile(uri.LocalPath));
 				return;
 			}
 			var request = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, url);
