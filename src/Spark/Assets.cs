@@ -62,6 +62,8 @@ namespace Spark
 				{
 					ret = InitWithContent(index.text);
 				}
+				// The index bundle is closed once read, so a later init can open it again.
+				bundle.Unload(true);
 			}
 			return ret;
 		}
@@ -193,7 +195,7 @@ namespace Spark
 					{
 						return BundleLoader.LoadWait(url, version, crc, (AssetBundle loadedBundle) => 
 						{
-							m_UsedBundles[bundleName] = loadedBundle;
+							UseDownloadedBundle(bundleName, loadedBundle);
 							objectLoaded = Load(path, systemTypeInstance, loadedBundle);
 						});
 					}
@@ -243,7 +245,7 @@ namespace Spark
 					{
 						BundleLoader.Load(url, version, crc, (AssetBundle loadedBundle) => 
 						{
-							m_UsedBundles[bundleName] = loadedBundle;
+							UseDownloadedBundle(bundleName, loadedBundle);
 							if ( callback != null )
 							{
 								callback(Load(path, systemTypeInstance, loadedBundle) as T);
@@ -358,15 +360,31 @@ namespace Spark
 				}
 
 				string path = Path.Combine(SparkTools.assetsPath, bundleName + ".assetbundle");
-				// A missing file caches nothing, so a later call retries.
-				if ( File.Exists(path) )
+				// A missing file or one that does not open caches nothing, so a later call retries.
+				if ( File.Exists(path) && (bundle = AssetBundle.CreateFromFile(path)) != null )
 				{
-					bundle = AssetBundle.CreateFromFile(path);
 					m_UsedBundles.Add(bundleName, bundle);
 				}
 			}
 			
 			return bundle;
+		}
+
+		/// <summary>
+		/// Keeps a downloaded bundle and opens its dependencies, as LoadBundle does for a stored one.
+		/// A failed download gives null, which is not kept, so a later load tries again.
+		/// </summary>
+		private static void UseDownloadedBundle(string bundleName, AssetBundle bundle)
+		{
+			List<string> depends;
+			if ( bundle != null )
+			{
+				m_UsedBundles[bundleName] = bundle;
+				if ( m_AssetDepends.TryGetValue(bundleName, out depends) )
+				{
+					depends.ForEach(depend => LoadBundle(depend));
+				}
+			}
 		}
 
 		#region AssetBundle::Manage
@@ -379,12 +397,8 @@ namespace Spark
 		{
 			foreach ( AssetBundle bundle in m_UsedBundles.Values )
 			{
-				// true also destroys objects loaded from these bundles. A file that was not a
-				// bundle is cached as null.
-				if ( bundle != null )
-				{
-					bundle.Unload(unloadAllLoadedObjects);
-				}
+				// true also destroys objects loaded from these bundles.
+				bundle.Unload(unloadAllLoadedObjects);
 			}
 
 			m_UsedBundles.Clear();

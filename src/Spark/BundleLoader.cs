@@ -85,12 +85,15 @@ namespace Spark {
                 if (bundleInfo.onComplete != null)
                     bundleInfo.onComplete(assetBundle);
             } else {
-                
+                // A failed download completes with no bundle, so callers learn of it.
+                if (bundleInfo.onComplete != null)
+                    bundleInfo.onComplete(null);
             }
 			// This is set on failure too, so LoadWait waiters always resume.
 			bundleInfo.completed = true;
             // The finished head is removed before LoadNext so the next entry becomes index 0.
             m_BundleInfos.RemoveAt(0);
+            m_Loader.Dispose();
             m_Loader = null;
             LoadNext();
         }

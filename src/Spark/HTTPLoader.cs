@@ -140,7 +140,10 @@ namespace Spark
 					fileName = path,
 					fileUrl = url
 				});
-				_requestTotal += 1;
+				lock (_sync)
+				{
+					_requestTotal += 1;
+				}
 			}
 		}
 		

@@ -84,7 +84,9 @@ namespace Spark
                 this.m_Socket.BeginConnect(host, port, OnConnectCallback, this.m_Socket);
             }
             catch(Exception e) {
-                // Synchronous failures are reported through the queue, just like async ones.
+                // Synchronous failures close the new socket and are reported through the queue,
+                // just like async ones.
+                this.CloseSocket(false);
                 this.PushSocketMsg(SocketMessage.Type.ConnectFailed);
             }
         }
@@ -156,6 +158,7 @@ namespace Spark
                 if(e is ObjectDisposedException) {
                     return;
                 }
+                socket.Close();
                 this.PushSocketMsg(SocketMessage.Type.ConnectFailed);
             }
         }
@@ -201,7 +204,8 @@ namespace Spark
             try {
                 SocketError errorCode;
                 var size = socket.EndReceive(result, out errorCode);
-                if(size > 0) {
+                // Data from a socket that Connect or Close has replaced is dropped.
+                if(size > 0 && socket == this.m_Socket) {
                     var data = new byte[size];
                     Array.Copy(this.m_SocketBuffer, 0, data, 0, size);
                     this.PushSocketMsg(SocketMessage.Type.Receive, data);

@@ -42,14 +42,18 @@ namespace UnityEngine
 	{
 		readonly Dictionary<string, byte[]> m_Entries = new Dictionary<string, byte[]>();
 		readonly List<Object> m_Loaded = new List<Object>();
+		/// <summary>The names of the bundles open now; as in Unity, one can't open again until it is unloaded.</summary>
+		static readonly HashSet<string> s_Open = new HashSet<string>();
 
 		AssetBundle()
 		{
 		}
 
-		/// <summary>Null when the data is not a bundle.</summary>
+		/// <summary>Null when the data is not a bundle, or a bundle of that name is already open.</summary>
 		internal static AssetBundle FromBytes(byte[] data, string name)
 		{
+			if (s_Open.Contains(name))
+				return null;
 			try
 			{
 				var bundle = new AssetBundle();
@@ -64,6 +68,7 @@ namespace UnityEngine
 						bundle.m_Entries[entry.FullName] = content.ToArray();
 					}
 				}
+				s_Open.Add(name);
 				return bundle;
 			}
 			catch (InvalidDataException)
@@ -72,7 +77,7 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Null when the file is missing or is not a bundle.</summary>
+		/// <summary>Null when the file is missing, is not a bundle or is already open.</summary>
 		public static AssetBundle CreateFromFile(string path)
 		{
 			return File.Exists(path) ? FromBytes(File.ReadAllBytes(path), Path.GetFileNameWithoutExtension(path)) : null;
@@ -110,6 +115,7 @@ namespace UnityEngine
 					DestroyImmediate(asset);
 			m_Loaded.Clear();
 			m_Entries.Clear();
+			s_Open.Remove(name);
 			DestroyImmediate(this);
 		}
 	}

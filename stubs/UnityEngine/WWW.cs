@@ -77,7 +77,7 @@ namespace UnityEngine
 			return new WWW(url);
 		}
 
-		/// <summary>The downloaded bundle; null when the download failed or is not a bundle.</summary>
+		/// <summary>The downloaded bundle; null when the download failed, is not a bundle or is already open.</summary>
 		public AssetBundle assetBundle
 		{
 			get { return bytes == null || !string.IsNullOrEmpty(error) ? null : AssetBundle.FromBytes(bytes, Path.GetFileNameWithoutExtension(url)); }

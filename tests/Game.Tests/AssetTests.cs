@@ -69,6 +69,7 @@ namespace Game.Tests
 		{
 			StoreIndexedBundles();
 			Assert.True(Spark.Assets.InitWithContentOfFile("index"));
+			Assert.True(Spark.Assets.InitWithContentOfFile("index"));
 			var title = (TextAsset)Spark.Assets.Load("ui/title.txt");
 			Assert.Equal("Title", title.text);
 			Assert.Equal(new[] { "base", "ui" }, OpenBundles());
@@ -98,17 +99,26 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void LuaGetBundleInfoDownloadsABundleThroughBundleLoader()
+		public void LuaGetBundleInfoDownloadsABundleThroughBundleLoaderWithItsDependencies()
 		{
-			using (var server = new LocalHttpServer((r, response) => LocalHttpServer.Write(response, Bundle("remote.txt", "Remote"))))
+			Store("base", Bundle("base/font.txt", "Font"));
+			using (var server = new LocalHttpServer((r, response) => LocalHttpServer.Write(response, Bundle("remote.txt", "Remote"), r.path == "/lost.assetbundle" ? 404 : 200)))
 			{
-				Spark.Assets.InitWithContent("{\"remote\": {\"assets\": [\"remote\"]}}");
+				Spark.Assets.InitWithContent("{\"remote\": {\"assets\": [\"remote\"], \"depends\": [\"base\"]}, \"lost\": {\"assets\": [\"lost\"]}}");
 				var output = RunMainUntil(@"function main(app)
 					Spark.Assets.getBundleInfo = function(name) return true, '" + server.url + @"' .. name .. '.assetbundle', 1, 0 end
+					Spark.Assets.LoadAsync('lost.txt', function(asset) print('lost', tostring(asset)) end)
 					Spark.Assets.LoadAsync('remote.txt', function(asset) print('remote', tostring(asset)) end)
 				end", "remote\t");
-				Assert.Contains("remote\tremote (UnityEngine.TextAsset)\n", output);
-				Assert.Equal("/remote.assetbundle", server.requests.Single().path);
+				Assert.Contains("lost\tnil\nremote\tremote (UnityEngine.TextAsset)\n", output);
+				Assert.Equal(new[] { "/lost.assetbundle", "/remote.assetbundle" }, server.requests.Select(r => r.path));
+				Assert.Equal(new[] { "remote", "base" }, OpenBundles());
+				Spark.Assets.UnloadBundles(true);
+
+				Assert.NotNull(Spark.Assets.LoadAsync("remote.txt"));
+				FramesUntil(() => Spark.Assets.objectLoaded != null);
+				Assert.Equal("Remote", ((TextAsset)Spark.Assets.objectLoaded).text);
+				Assert.Equal(new[] { "remote", "base" }, OpenBundles());
 				Spark.Assets.getBundleInfo = null;
 				Spark.Assets.UnloadBundles(true);
 			}
