@@ -40,6 +40,7 @@ public class UIDepth : MonoBehaviour {
         order = sortingOrder; 
         if (isUI)
         {
+            canvas = this.GetComponent<Canvas>();
             if (canvas == null)
             {
                 canvas = this.gameObject.AddComponent<Canvas>();

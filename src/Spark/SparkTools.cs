@@ -245,9 +245,9 @@ namespace Spark
 			// Cache keys chain the root's instance ID and each segment. Root 42 with
 			// "Panel/Button" gives "42:Panel/" and then "42:Panel/Button/".
 			var cacheKey = root.GetInstanceID() + ":";
-			// Only cached prefixes before the last segment are reused. The last segment is always
-			// looked up among children again.
-			while(index < length){
+			// Cached prefixes are reused, the whole path included, so a child already renamed by
+			// its alias is still found.
+			while(index <= length){
 				var key = cacheKey + names [index] + "/";
 				if (!caches.ContainsKey (key))
 					break;

@@ -328,7 +328,7 @@ namespace Spark {
 
 		//拖动进行时
 		public void OnDrag(PointerEventData eventData) {
-			if (m_Values.Count <= 0 || m_ScrollNestingLocking || m_VarietyLocking || m_ClampedLocking || disableScroll || IsJumpScroll())
+			if (!m_Dragging || m_Values.Count <= 0 || m_ScrollNestingLocking || m_VarietyLocking || m_ClampedLocking || disableScroll || IsJumpScroll())
 				return;
 
 			Vector2 localCursor;
@@ -737,6 +737,8 @@ namespace Spark {
 			// many edits were made in that frame.
 			if (m_Dirty) {
 				m_Dirty = false;
+				// A rebuild stops the cell creation of the one before it.
+				StopAllCoroutines();
 				m_isFirstInitCellComplete = false;
 				m_OptimizationLeft = false;
 				m_OptimizationRight = false;
@@ -744,7 +746,7 @@ namespace Spark {
 					buildCellPostion();
 					// Cells are created over several frames by a coroutine;
 					// m_isFirstInitCellComplete stays false until it ends, which blocks all
-					// scrolling below. A new rebuild does not stop an older running coroutine.
+					// scrolling below.
 					StartCoroutine(initFirstCreatCells(m_MinIndex));
 					if (isOptimization) {
 						m_OptimizationMin = 0;

@@ -172,7 +172,7 @@ namespace Spark
 
         public void OnDrag(PointerEventData eventData)
         {
-            if (m_TouchLocking || m_Values.Count <= 0)
+            if (!m_Dragging || m_TouchLocking || m_Values.Count <= 0)
             {
                 return;
             }
@@ -686,6 +686,9 @@ namespace Spark
                 }
 
                 m_Values.RemoveAt(index);
+                // The shown page keeps its entry when an earlier one goes.
+                if (index < mCurrentIndex)
+                    mCurrentIndex -= 1;
 
                 m_Dirty = true;
             }

@@ -44,7 +44,9 @@ namespace Spark
                 // Every Selectable child gets a trigger bound to this cell, reusing an existing
                 // trigger if there is one. scrollView must already be set before Start runs, as
                 // creatCell does.
-                var trigger = item.gameObject.GetComponent<UICellTrigger>() ?? item.gameObject.AddComponent<UICellTrigger>();
+                var trigger = item.gameObject.GetComponent<UICellTrigger>();
+                if (trigger == null)
+                    trigger = item.gameObject.AddComponent<UICellTrigger>();
                 trigger.scrollView = this.scrollView;
                 trigger.scrollCell = this;
             }

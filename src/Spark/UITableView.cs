@@ -363,7 +363,10 @@ namespace Spark
 
 		public void SetData(int index, object data, string identifier = "")
 		{
-			m_Values[index] = CreateValue(data, identifier);
+			// The new data keeps the index's state, as the selections keep the index.
+			var value = CreateValue(data, identifier);
+			value.state = m_Values[index].state;
+			m_Values[index] = value;
 			++m_Checksum;
 			m_Dirty = true;
 		}
@@ -996,6 +999,15 @@ namespace Spark
 					UpdateCellState(cell, value);
 				}
 
+				// In multi-selection, reaching or leaving the limit dims or undims the other cells.
+				for (var i = 0; m_MaxSelection > 1 && i < m_Cells.Count; ++i)
+				{
+					if (m_Cells[i].m_Actived)
+					{
+						UpdateCellState(m_Cells[i], m_Values[m_Cells[i].dataIndex]);
+					}
+				}
+
 				if (fireEvent)
 				{
 					if (selected == 2)
@@ -1442,7 +1454,7 @@ namespace Spark
 
 			var count = Mathf.Ceil(m_Values.Count / (float)m_MaxPerLine);
 
-			if (scrollBar != null)
+			if (scrollBar != null && count > 0)
 			{
 				scrollBar.value = minLine / (minLine + count - maxLine);
 				scrollBar.size = (maxLine - minLine) / count;
@@ -1545,6 +1557,7 @@ namespace Spark
 
 		void OnDestroy()
 		{
+			Scheduler.Remove(ref m_LongPressHandle);
 			m_Values.Clear();
 			m_Selections.Clear();
 			m_Cells.Clear();

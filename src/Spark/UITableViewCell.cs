@@ -56,7 +56,9 @@ namespace Spark
 			{
 				foreach (var selectable in GetComponentsInChildren<Selectable>(true))
 				{
-					var trigger = selectable.GetComponent<UITableViewCellTrigger>() ?? selectable.gameObject.AddComponent<UITableViewCellTrigger>();
+					var trigger = selectable.GetComponent<UITableViewCellTrigger>();
+					if (trigger == null)
+						trigger = selectable.gameObject.AddComponent<UITableViewCellTrigger>();
 					trigger.tableView = value;
 					trigger.tableViewCell = this;
 				}

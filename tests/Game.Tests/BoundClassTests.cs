@@ -7,7 +7,7 @@ namespace Game.Tests
 	public class BoundClassTests : LuaScene
 	{
 		[Fact]
-		public void SparkToolsFindFollowsPathsAtAnyDepthAndLoadsAViewOnItsParentsLayer()
+		public void SparkToolsFindFollowsPathsFindPropertyKeepsFindingAnAliasedChildAndLoadViewLayersTheView()
 		{
 			var output = RunMain(@"function main(app)
 				local T = Spark.SparkTools
@@ -32,6 +32,14 @@ namespace Game.Tests
 			Frames(1);
 			Assert.Equal("Title", parent.transform.GetChild(0).name);
 			Assert.Equal(5, parent.transform.GetChild(0).gameObject.layer);
+
+			var button = new GameObject("Button").AddComponent<UnityEngine.UI.Button>();
+			button.transform.SetParent(parent.transform.GetChild(0), false);
+			var caches = new System.Collections.Generic.Dictionary<string, Transform>();
+			var alias = new System.Collections.Generic.Dictionary<string, string> { { "Button", "OkButton" } };
+			for (int i = 0; i < 2; i++)
+				Assert.Same(button, Spark.SparkTools.FindProperty<UnityEngine.UI.Button>(parent.transform, "Title/Button", caches, alias));
+			Assert.Equal("OkButton", button.name);
 		}
 
 		[Fact]

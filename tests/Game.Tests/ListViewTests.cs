@@ -131,6 +131,10 @@ namespace Game.Tests
 			Assert.Equal(-75, m_List.GetCell(0).transform.localPosition.y);
 			Assert.Equal(-150 - 50, m_List.GetCell(1).transform.localPosition.y);
 			Assert.Contains("0=first", m_Inits);
+			m_List.RemoveData(0);
+			Frames(2);
+			m_List.RemoveAll();
+			Assert.DoesNotContain("Exception", Capture(() => Frames(12)));
 		}
 
 		[Fact]

@@ -201,6 +201,10 @@ namespace Game.Tests
 			Assert.Equal("item0", m_Shows[m_Table.GetCell(1)]);
 			Assert.Equal(4, m_Table.selectedIndex);
 			Assert.False(m_Table.IsSelected(3));
+			m_Table.SetData(4, "fourth", "a");
+			Frames(1);
+			Assert.Equal(UITableViewCell.State.Selected, m_Table.GetCell(4).state);
+			Assert.True(m_Table.IsSelected(4));
 			m_Table.SetData(2, "second", "a");
 			m_Table.ReplaceData("item5", "fifth", "b");
 			Frames(1);

@@ -31,6 +31,13 @@ namespace Game.Tests
 			Assert.Equal(8, renderer.sortingOrder);
 			Object.DestroyImmediate(ui.gameObject);
 			Object.DestroyImmediate(world);
+
+			var early = new GameObject("early");
+			early.SetActive(false);
+			var earlyCanvas = early.AddComponent<Canvas>();
+			early.AddComponent<UIDepth>().SetSortingOrder(4);
+			Assert.Equal(4, earlyCanvas.sortingOrder);
+			Object.DestroyImmediate(early);
 		}
 
 		[Fact]
