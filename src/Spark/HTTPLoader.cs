@@ -134,8 +134,9 @@ namespace Spark
 			if (!string.IsNullOrEmpty(name))
 			{
 				var path = GetFileFullPath(name);
-				FileUtil.MakeDirs(path, true); _queues.Enqueue(new LoadItem
-				                                                {
+				FileUtil.MakeDirs(path, true);
+				_queues.Enqueue(new LoadItem
+				{
 					retry = retryTimes,
 					fileName = path,
 					fileUrl = url
@@ -182,9 +183,9 @@ namespace Spark
 			{
 				foreach (var item in _loadingItems)
 				{
-					var writer = item.Value;
-					if (!System.IO.File.Exists(writer.fileName)) continue;
-					FileUtil.WriteBytes(writer.fileName, null);
+					var loadItem = item.Value;
+					if (!System.IO.File.Exists(loadItem.fileName)) continue;
+					FileUtil.WriteBytes(loadItem.fileName, null);
 				}
 			}
 		}
@@ -209,8 +210,8 @@ namespace Spark
 				{
 					continue;
 				}
-				var stream = null as Stream;
-				var rsp = null as WebResponse;
+				Stream stream = null;
+				WebResponse rsp = null;
 				try
 				{
 					lock (_sync)
@@ -232,16 +233,16 @@ namespace Spark
 						_progressTotal[threadId] = (int) rsp.ContentLength;
 					}
 					var reader = rsp.GetResponseStream();
-					var writer = new byte[1024];
+					var buffer = new byte[1024];
 					if (!_running) break;
 					stream = new FileStream(item.fileName, FileMode.Create, FileAccess.Write);
 					do
 					{
-						var count = reader.Read(writer, 0, 1024);
+						var count = reader.Read(buffer, 0, buffer.Length);
 						if (!_running) break;
 						if (count > 0)
 						{
-							stream.Write(writer, 0, count);
+							stream.Write(buffer, 0, count);
 							lock (_sync)
 							{
 								_progressLoaded[threadId] += count;
