@@ -155,7 +155,7 @@ namespace Spark
             // empty body is sent as null, which makes WWW issue a GET.
             if(data != null && data.Length > 0) {
                 if(headers.ContainsKey("CONTENT-ENCODING")
-                    && headers["CONTENT-ENCODING"].ToString().ToLower() == "gzip"
+                    && headers["CONTENT-ENCODING"].ToLower() == "gzip"
                 ) {
                     data = Compression.Compress(data, Compression.Algorithm.GZIP);
                 }
@@ -177,10 +177,10 @@ namespace Spark
         
         static void InvokeCallback(Action<HTTPResponse> callback, WWW www)
         {
-            var bytes = (byte[])null;
+            byte[] bytes = null;
             // These stay as set when the deadline passed before the request finished.
             var error = "Timeout";
-            var header = (Dictionary<string, string>)null;
+            Dictionary<string, string> header = null;
 
             if(www.isDone) {
                 error = www.error;

@@ -303,7 +303,7 @@ namespace Spark
 
         void OnTick()
         {
-            var msgQueue = (List<SocketMessage>)null;
+            List<SocketMessage> msgQueue;
             lock(this.m_MsgQueue) {
                 if(this.m_MsgQueue.Count == 0) {
                     return;
