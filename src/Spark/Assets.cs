@@ -110,12 +110,12 @@ namespace Spark
 						// Empty depends lists are not stored.
 						if (depends.Count > 0)
 						{
-							List<string> avalue = new List<string>();
+							List<string> dependNames = new List<string>();
 							foreach (string subname in depends)
 							{
-								avalue.Add(subname);
+								dependNames.Add(subname);
 							}
-							m_AssetDepends.Add(name, avalue);
+							m_AssetDepends.Add(name, dependNames);
 						}
 					}
 				}

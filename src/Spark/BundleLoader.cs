@@ -57,10 +57,10 @@ namespace Spark {
 					return bundleInfo;
                 }
             }
-            BundleInfo bundleInfo1 = new BundleInfo(url, version, crc, onComplete);
-            m_BundleInfos.Add(bundleInfo1);
+            BundleInfo newBundleInfo = new BundleInfo(url, version, crc, onComplete);
+            m_BundleInfos.Add(newBundleInfo);
             LoadNext();
-			return bundleInfo1;
+			return newBundleInfo;
         }
 
         static void LoadNext() {

@@ -5,7 +5,7 @@ namespace Spark.External
 {
 	public static partial class SparkSDKUtil
 	{
-		#region Joke
+		#region Package, Paths and Clipboard
 
 		/// <summary>
 		/// Walks package manager, then application info, then its metadata bundle, then the value
