@@ -951,20 +951,20 @@ namespace Spark
 					// remove prev selection
 					for (var i = m_Selections.Count - 1; i >= 0; --i)
 					{
-						var dataIndex2 = m_Selections[i];
-						var value = m_Values[dataIndex2];
+						var prevIndex = m_Selections[i];
+						var value = m_Values[prevIndex];
 						value.state = UITableViewCell.State.Normal;
-						m_Values[dataIndex2] = value;
+						m_Values[prevIndex] = value;
 
-						var cell2 = GetCell(dataIndex2);
-						if (cell2 != null)
+						var prevCell = GetCell(prevIndex);
+						if (prevCell != null)
 						{
-							UpdateCellState(cell2, value);
+							UpdateCellState(prevCell, value);
 						}
 
 						if (fireEvent && onDeselected != null)
 						{
-							onDeselected(this, dataIndex2);
+							onDeselected(this, prevIndex);
 						}
 					}
 
@@ -1173,7 +1173,7 @@ namespace Spark
 
 				m_MinIndex = dataIndex;
 
-				var axis2 = (m_Axis + 1) % 2;
+				var otherAxis = (m_Axis + 1) % 2;
 				var stop = false;
 				var maxIndex = m_Values.Count - 1;
 				var lineNo = 0;
@@ -1204,19 +1204,17 @@ namespace Spark
 						for (int i = 0; i < cellCountOfLine; ++i)
 						{
 							var cell = m_Cells[i];
-							cell.SetPosition(size[axis2], offset[m_Axis], m_Axis == 0);
-							size[axis2] += cell.size[axis2];
+							cell.SetPosition(size[otherAxis], offset[m_Axis], m_Axis == 0);
+							size[otherAxis] += cell.size[otherAxis];
 						}
 
-						m_LineRects[(int)(dataIndex / m_MaxPerLine)] = new Rect(offset.x, offset.y, size.x, size.y);
+						m_LineRects[dataIndex / m_MaxPerLine] = new Rect(offset.x, offset.y, size.x, size.y);
 
 						max[m_Axis] = offset[m_Axis] + size[m_Axis];
 
 						if (lineNo == 0)
 						{
-							var x1 = line - Mathf.Floor(line);
-							var x2 = size[m_Axis] * x1;
-							firstCellOffsetOfLine = x2;
+							firstCellOffsetOfLine = size[m_Axis] * (line - Mathf.Floor(line));
 							contentPosition[m_Axis] += firstCellOffsetOfLine;
 						}
 					}
@@ -1253,11 +1251,11 @@ namespace Spark
 						for (int i = 0; i < m_MaxPerLine; ++i)
 						{
 							var cell = m_Cells[i];
-							cell.SetPosition(size[axis2], offset[m_Axis], m_Axis == 0);
-							size[axis2] += cell.size[axis2];
+							cell.SetPosition(size[otherAxis], offset[m_Axis], m_Axis == 0);
+							size[otherAxis] += cell.size[otherAxis];
 						}
 
-						m_LineRects[(int)(dataIndex / m_MaxPerLine)] = new Rect(offset.x, offset.y, size.x, size.y);
+						m_LineRects[dataIndex / m_MaxPerLine] = new Rect(offset.x, offset.y, size.x, size.y);
 
 						min[m_Axis] = offset[m_Axis];
 
@@ -1304,12 +1302,12 @@ namespace Spark
 			Vector2 max = m_ContentRect.max;
 
 			//前端扩展
-			var axis2 = (m_Axis + 1) % 2;
+			var otherAxis = (m_Axis + 1) % 2;
 			while (m_MinIndex > 0 && min[m_Axis] - offset > viewMinOffset)
 			{
 				if (m_MaxIndex >= 0)
 				{
-					var maxLine = (int)(m_MaxIndex / m_MaxPerLine);
+					var maxLine = m_MaxIndex / m_MaxPerLine;
 					var prevLineRect = m_LineRects[maxLine];
 					if (viewMaxOffset <= prevLineRect.min[m_Axis] - offset)
 					{
@@ -1336,22 +1334,22 @@ namespace Spark
 				for (var i = 0; i < m_MaxPerLine; ++i)
 				{
 					var cell = m_Cells[i];
-					cell.SetPosition(sizeVec[axis2], offsetVec[m_Axis], m_Axis == 0);
-					sizeVec[axis2] += cell.size[axis2];
+					cell.SetPosition(sizeVec[otherAxis], offsetVec[m_Axis], m_Axis == 0);
+					sizeVec[otherAxis] += cell.size[otherAxis];
 				}
 
-				m_LineRects[(int)(m_MinIndex / m_MaxPerLine)] = new Rect(offsetVec.x, offsetVec.y, sizeVec.x, sizeVec.y);
+				m_LineRects[m_MinIndex / m_MaxPerLine] = new Rect(offsetVec.x, offsetVec.y, sizeVec.x, sizeVec.y);
 			}
 
 			//末端扩展
 			var maxIndex = m_Values.Count - 1;
 			while (m_MaxIndex < maxIndex && max[m_Axis] - offset < viewMaxOffset)
 			{
-				var beginIndex = (int)((m_MaxIndex + 1) / m_MaxPerLine) * m_MaxPerLine;
+				var beginIndex = (m_MaxIndex + 1) / m_MaxPerLine * m_MaxPerLine;
 
 				if (m_MinIndex >= 0)
 				{
-					var minLineRect = m_LineRects[(int)(m_MinIndex / m_MaxPerLine)];
+					var minLineRect = m_LineRects[m_MinIndex / m_MaxPerLine];
 					if (viewMinOffset >= minLineRect.max[m_Axis] - offset)
 					{
 						ReuseCellRange(m_MinIndex, (m_MinIndex += m_MaxPerLine) - 1);
@@ -1362,7 +1360,7 @@ namespace Spark
 				var cellCountOfLine = 0;
 				Vector2 offsetVec = Vector2.zero;
 				Vector2 sizeVec = Vector2.zero;
-				var rectY = (int)((beginIndex) / m_MaxPerLine);
+				var rectY = beginIndex / m_MaxPerLine;
 				offsetVec[m_Axis] = m_LineRects.ContainsKey(rectY) ? m_LineRects[rectY].min[m_Axis] : max[m_Axis];
 				for (var i = 0; i < m_MaxPerLine; ++i)
 				{
@@ -1392,13 +1390,13 @@ namespace Spark
 				for (var i = 0; i < cellCountOfLine; ++i)
 				{
 					var cell = m_Cells[i];
-					cell.SetPosition(sizeVec[axis2], offsetVec[m_Axis], m_Axis == 0);
-					sizeVec[axis2] += cell.size[axis2];
+					cell.SetPosition(sizeVec[otherAxis], offsetVec[m_Axis], m_Axis == 0);
+					sizeVec[otherAxis] += cell.size[otherAxis];
 				}
 
 				m_MaxIndex = beginIndex + cellCountOfLine - 1;
 
-				m_LineRects[(int)(m_MaxIndex / m_MaxPerLine)] = new Rect(offsetVec.x, offsetVec.y, sizeVec.x, sizeVec.y);
+				m_LineRects[m_MaxIndex / m_MaxPerLine] = new Rect(offsetVec.x, offsetVec.y, sizeVec.x, sizeVec.y);
 			}
 
 			m_ContentRect.min = min;
@@ -1410,7 +1408,7 @@ namespace Spark
 			var pos = m_Content.anchoredPosition;
 			pos.x = -pos.x;
 
-			var lineRectIndex = (int)(m_MinIndex / m_MaxPerLine);
+			var lineRectIndex = m_MinIndex / m_MaxPerLine;
 
 			if (m_LineRects.Count == 0)
 			{
@@ -1431,7 +1429,7 @@ namespace Spark
 			var pos = m_Content.anchoredPosition;
 			pos.x = -pos.x;
 
-			var lineRectIndex = (int)Mathf.FloorToInt(m_MaxIndex / (float)m_MaxPerLine);
+			var lineRectIndex = Mathf.FloorToInt(m_MaxIndex / (float)m_MaxPerLine);
 
 			if (m_LineRects.Count == 0)
 			{
