@@ -67,7 +67,7 @@ namespace Spark {
 		private Vector2 m_PointerStartLocalCursor = Vector2.zero;
 		private Vector2 m_ContentStartPosition = Vector2.zero;
 
-		private int axis;
+		private int m_OtherAxis;
 
 		private int m_Axis;
 		private bool m_Dirty;
@@ -235,9 +235,9 @@ namespace Spark {
 			base.Awake();
 
 			// m_Axis is the scroll axis used to index Vector2 values (0 = x for Horizontal, 1 = y
-			// for Vertical); axis is the cross axis.
+			// for Vertical); m_OtherAxis is the cross axis.
 			m_Axis = m_Movement == Movement.Horizontal ? 0 : 1;
-			axis = (m_Axis + 1) % 2;
+			m_OtherAxis = (m_Axis + 1) % 2;
 
 			RectTransform rectTransform = transform as RectTransform;
 			// Centred pivot and anchors are needed because the offset of m_ListContent below is
@@ -495,9 +495,9 @@ namespace Spark {
 				float right = cell.rectTransform.anchoredPosition[m_Axis] + m_Content.anchoredPosition[m_Axis] + cell.size[m_Axis] / 2 + cell.center[m_Axis];
 				float left = cell.rectTransform.anchoredPosition[m_Axis] + m_Content.anchoredPosition[m_Axis] - cell.size[m_Axis] / 2 + cell.center[m_Axis];
 				if ((left <= 0 && left >= -m_ListContent.sizeDelta[m_Axis]) || (right <= 0 && right >= -m_ListContent.sizeDelta[m_Axis])) {
-					float top = cell.rectTransform.anchoredPosition[axis] + m_Content.anchoredPosition[axis] + cell.size[axis] / 2 + cell.center[axis];
-					float down = cell.rectTransform.anchoredPosition[axis] + m_Content.anchoredPosition[axis] - cell.size[axis] / 2 + cell.center[axis];
-					if ((down >= 0 && down <= m_ListContent.sizeDelta[axis]) || (top >= 0 && top <= m_ListContent.sizeDelta[axis])) {
+					float top = cell.rectTransform.anchoredPosition[m_OtherAxis] + m_Content.anchoredPosition[m_OtherAxis] + cell.size[m_OtherAxis] / 2 + cell.center[m_OtherAxis];
+					float down = cell.rectTransform.anchoredPosition[m_OtherAxis] + m_Content.anchoredPosition[m_OtherAxis] - cell.size[m_OtherAxis] / 2 + cell.center[m_OtherAxis];
+					if ((down >= 0 && down <= m_ListContent.sizeDelta[m_OtherAxis]) || (top >= 0 && top <= m_ListContent.sizeDelta[m_OtherAxis])) {
 						return true;
 					}
 				}
@@ -507,9 +507,9 @@ namespace Spark {
 				float top = cell.rectTransform.anchoredPosition[m_Axis] + m_Content.anchoredPosition[m_Axis] + cell.size[m_Axis] / 2 + cell.center[m_Axis];
 				float down = cell.rectTransform.anchoredPosition[m_Axis] + m_Content.anchoredPosition[m_Axis] - cell.size[m_Axis] / 2 + cell.center[m_Axis];
 				if ((down >= 0 && down <= m_ListContent.sizeDelta[m_Axis]) || (top >= 0 && top <= m_ListContent.sizeDelta[m_Axis])) {
-					top = cell.rectTransform.anchoredPosition[axis] + m_Content.anchoredPosition[axis] + cell.size[axis] / 2 + cell.center[axis];
-					down = cell.rectTransform.anchoredPosition[axis] + m_Content.anchoredPosition[axis] - cell.size[axis] / 2 + cell.center[axis];
-					if ((down <= 0 && down >= -m_ListContent.sizeDelta[axis]) || (top <= 0 && top >= -m_ListContent.sizeDelta[axis])) {
+					top = cell.rectTransform.anchoredPosition[m_OtherAxis] + m_Content.anchoredPosition[m_OtherAxis] + cell.size[m_OtherAxis] / 2 + cell.center[m_OtherAxis];
+					down = cell.rectTransform.anchoredPosition[m_OtherAxis] + m_Content.anchoredPosition[m_OtherAxis] - cell.size[m_OtherAxis] / 2 + cell.center[m_OtherAxis];
+					if ((down <= 0 && down >= -m_ListContent.sizeDelta[m_OtherAxis]) || (top <= 0 && top >= -m_ListContent.sizeDelta[m_OtherAxis])) {
 						return true;
 					}
 				}
@@ -527,7 +527,7 @@ namespace Spark {
 
 			//Min表示最上方,Max表示最下方
 			float minPosition = Mathf.Abs(m_ValueLines[m_MinIndex].positon[m_Axis]) - Mathf.Abs(position[m_Axis]);
-			float minPosition2 = minPosition + m_ValueLines[m_MinIndex].size[m_Axis]; //第一个Cell加上自身的高度
+			float minLineEnd = minPosition + m_ValueLines[m_MinIndex].size[m_Axis]; //第一个Cell加上自身的高度
 			float maxPosition = m_ValueLines[m_MaxIndex].positon[m_Axis] - Mathf.Abs(position[m_Axis]);
 
 			bool isBackWard = false;
@@ -569,7 +569,7 @@ namespace Spark {
 				}
 				// Only one line boundary moves per call, and cells that have left view are kept,
 				// not destroyed.
-				if (minPosition2 < m_ViewRect.min[m_Axis]) {
+				if (minLineEnd < m_ViewRect.min[m_Axis]) {
 					m_MinIndex = Mathf.Min(m_MinIndex + 1, m_MinIndexMax);
 				}
 			} else if (isFrontWard) {
@@ -696,7 +696,7 @@ namespace Spark {
 				// Progress is the first visible line over m_MinIndexMax, rounded to one decimal
 				// place and held to 0..1. Example: line 7 of max 20 gives 0.35, which rounds to
 				// 0.4 or 0.3 depending on float precision. With m_MinIndexMax of 0, 0/0 gives NaN.
-				float progress = Mathf.Max(Mathf.Min((float)Math.Round((float)m_MinIndex / (float)m_MinIndexMax, 1), 1f), 0f);
+				float progress = Mathf.Max(Mathf.Min((float)Math.Round((float)m_MinIndex / m_MinIndexMax, 1), 1f), 0f);
 				// Fires only when the rounded value changes, so the callback runs at most about
 				// eleven distinct times across the full range.
 				if (!Mathf.Approximately(m_Progress, progress)) {

@@ -57,7 +57,7 @@ namespace Spark
         }
 
         private int m_Axis = 0;
-        private int axis = 0;
+        private int m_OtherAxis = 0;
 
 
         private Rect m_ViewRect = new Rect();
@@ -123,9 +123,9 @@ namespace Spark
 
             base.Awake();
             // m_Axis indexes Vector2 components along the scroll direction: 0 (x) for Horizontal,
-            // 1 (y) for Vertical; axis is always the other component.
+            // 1 (y) for Vertical; m_OtherAxis is always the other component.
             m_Axis = m_Movement == Movement.Horizontal ? 0 : 1;
-            axis = (m_Axis + 1) % 2;
+            m_OtherAxis = (m_Axis + 1) % 2;
             rectTransform = transform as RectTransform;
             m_ScrollRect = m_ContentRect = new Rect(0, 0, 0, 0);
          
@@ -804,8 +804,8 @@ namespace Spark
                     int refWidth  = (int)canvasScaler.referenceResolution.x;
                     int refHeight = (int)canvasScaler.referenceResolution.y;
 
-                    float refResolution = (float)refWidth / (float)refHeight;
-                    float resolution = (float)width / (float)height;
+                    float refResolution = (float)refWidth / refHeight;
+                    float resolution = (float)width / height;
 
 
 
@@ -814,11 +814,11 @@ namespace Spark
                     // (about 2.22 against 1.78) gives width floor(1080*2.222) = 2400.
                     if (refResolution < resolution)
                     {
-                        refWidth = Mathf.FloorToInt((float)refHeight * resolution);
+                        refWidth = Mathf.FloorToInt(refHeight * resolution);
                     }
                     else if (refResolution > resolution)
                     {
-                        refHeight = Mathf.FloorToInt((float)refWidth / resolution);
+                        refHeight = Mathf.FloorToInt(refWidth / resolution);
                     }
 
 
@@ -874,7 +874,7 @@ namespace Spark
                     Vector2 anpos = Vector2.zero;
                     // Horizontal content scrolls negatively and vertical content scrolls
                     // positively, matching the clamp signs in OnDrag.
-                    anpos[m_Axis] = m_Movement == Movement.Vertical ? v.positon[m_Axis] : -v.positon[axis];
+                    anpos[m_Axis] = m_Movement == Movement.Vertical ? v.positon[m_Axis] : -v.positon[m_OtherAxis];
 
                     m_Content.anchoredPosition = anpos;
 

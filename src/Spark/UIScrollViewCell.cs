@@ -159,8 +159,8 @@ namespace Spark
                 int refWidth  = (int)this.scrollView.canvasScaler.referenceResolution.x;
                 int refHeight = (int)this.scrollView.canvasScaler.referenceResolution.y;
 
-                float refResolution = (float)refWidth / (float)refHeight;
-                float resolution = (float)width / (float)height;
+                float refResolution = (float)refWidth / refHeight;
+                float resolution = (float)width / height;
 
                 
 
@@ -168,11 +168,11 @@ namespace Spark
                 // matches the page size there.
                 if (refResolution < resolution)
                 {
-                    refWidth = Mathf.FloorToInt((float)refHeight * resolution);
+                    refWidth = Mathf.FloorToInt(refHeight * resolution);
                 }
                 else if(refResolution >resolution)
                 {
-                    refHeight = Mathf.FloorToInt((float)refWidth / resolution);
+                    refHeight = Mathf.FloorToInt(refWidth / resolution);
                 }
 
 
