@@ -7,20 +7,20 @@ namespace Example {
 			/// appended after any entries the list already holds; it is not cleared first.
 			/// </summary>
 			public static S_Equipment_dismantling Decode(byte[] data, S_Equipment_dismantling msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
 				// Each header packs the field number and wire type together as (field << 3) |
 				// type. The loop ends when no further header can be read.
-				while (reader.TryReadFieldHeader(out flag)) {
+				while (reader.TryReadFieldHeader(out tag)) {
 					// Dropping the low three bits leaves the field number. For example, 0x0A gives
 					// field 1.
-					uint fieldNum = flag >> 3;
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
 						case 1: msg.trophies.Add(reader.ReadString()); break;
 						// Unknown field numbers are skipped using their wire type (the low three
 						// bits), so data with extra fields still decodes and those fields are
 						// silently dropped.
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -82,14 +82,14 @@ namespace Example {
 				return Friend.Decode(data, new Friend());
 			}
 			public static Friend Decode(byte[] data, Friend msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
 						// With no known fields, every field in the input is skipped. Any byte
 						// array that parses as headers yields an empty instance.
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -158,10 +158,10 @@ namespace Example {
 					return User.Decode(data, new User());
 				}
 				public static User Decode(byte[] data, User msg) {
-					uint flag = 0;
+					uint tag = 0;
 					Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-					while (reader.TryReadFieldHeader(out flag)) {
-						uint fieldNum = flag >> 3;
+					while (reader.TryReadFieldHeader(out tag)) {
+						uint fieldNum = tag >> 3;
 						switch (fieldNum) {
 							case 1:
 								// The bit is set before the value is read. If the same field
@@ -185,7 +185,7 @@ namespace Example {
 								msg.m_Flag0 |= 16;
 								msg.vip = reader.ReadInt32();
 								break;
-							default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+							default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 						}
 					}
 					return msg;
@@ -246,12 +246,12 @@ namespace Example {
 				return C_Friend_friends.Decode(data, new C_Friend_friends());
 			}
 			public static C_Friend_friends Decode(byte[] data, C_Friend_friends msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -292,16 +292,16 @@ namespace Example {
 				return S_Friend_friends.Decode(data, new S_Friend_friends());
 			}
 			public static S_Friend_friends Decode(byte[] data, S_Friend_friends msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
 						// ReadBytes takes exactly this entry's length-prefixed block, and
 						// User.Decode parses it separately. Fields unknown to User are skipped
 						// inside that block.
 						case 1: msg.users.Add(Protocol.Friend.User.Decode(reader.ReadBytes())); break;
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -348,12 +348,12 @@ namespace Example {
 				return C_Friend_presentee.Decode(data, new C_Friend_presentee());
 			}
 			public static C_Friend_presentee Decode(byte[] data, C_Friend_presentee msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -389,13 +389,13 @@ namespace Example {
 				return S_Friend_presentee.Decode(data, new S_Friend_presentee());
 			}
 			public static S_Friend_presentee Decode(byte[] data, S_Friend_presentee msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
 						case 1: msg.users.Add(Protocol.Friend.User.Decode(reader.ReadBytes())); break;
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -446,15 +446,15 @@ namespace Example {
 				return C_Friend_apply.Decode(data, new C_Friend_apply());
 			}
 			public static C_Friend_apply Decode(byte[] data, C_Friend_apply msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
 						// Each field-1 occurrence adds one id. Duplicates are kept in order, and
 						// nothing removes them.
 						case 1: msg.ids.Add(reader.ReadInt32()); break;
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -506,13 +506,13 @@ namespace Example {
 				return C_Friend_delFriends.Decode(data, new C_Friend_delFriends());
 			}
 			public static C_Friend_delFriends Decode(byte[] data, C_Friend_delFriends msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
 						case 1: msg.ids.Add(reader.ReadInt32()); break;
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -562,13 +562,13 @@ namespace Example {
 				return C_Friend_claim.Decode(data, new C_Friend_claim());
 			}
 			public static C_Friend_claim Decode(byte[] data, C_Friend_claim msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
 						case 1: msg.ids.Add(reader.ReadInt32()); break;
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -623,16 +623,16 @@ namespace Example {
 				return C_Fund_main.Decode(data, new C_Fund_main());
 			}
 			public static C_Fund_main Decode(byte[] data, C_Fund_main msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
 						case 1:
 							msg.m_Flag0 |= 1;
 							msg.id = reader.ReadInt32();
 							break;
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -685,10 +685,10 @@ namespace Example {
 				return S_Fund_main.Decode(data, new S_Fund_main());
 			}
 			public static S_Fund_main Decode(byte[] data, S_Fund_main msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
 						case 1:
 							msg.m_Flag0 |= 1;
@@ -698,7 +698,7 @@ namespace Example {
 							msg.m_Flag0 |= 2;
 							msg.time = reader.ReadInt32();
 							break;
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -738,12 +738,12 @@ namespace Example {
 				return C_Fund_award.Decode(data, new C_Fund_award());
 			}
 			public static C_Fund_award Decode(byte[] data, C_Fund_award msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -776,12 +776,12 @@ namespace Example {
 				return Gate.Decode(data, new Gate());
 			}
 			public static Gate Decode(byte[] data, Gate msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -829,10 +829,10 @@ namespace Example {
 					return Info.Decode(data, new Info());
 				}
 				public static Info Decode(byte[] data, Info msg) {
-					uint flag = 0;
+					uint tag = 0;
 					Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-					while (reader.TryReadFieldHeader(out flag)) {
-						uint fieldNum = flag >> 3;
+					while (reader.TryReadFieldHeader(out tag)) {
+						uint fieldNum = tag >> 3;
 						switch (fieldNum) {
 							case 1:
 								msg.m_Flag0 |= 1;
@@ -846,7 +846,7 @@ namespace Example {
 								msg.m_Flag0 |= 4;
 								msg.canMopUpTime = reader.ReadInt32();
 								break;
-							default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+							default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 						}
 					}
 					return msg;
@@ -893,12 +893,12 @@ namespace Example {
 				return C_Gate_main.Decode(data, new C_Gate_main());
 			}
 			public static C_Gate_main Decode(byte[] data, C_Gate_main msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -934,15 +934,15 @@ namespace Example {
 				return S_Gate_main.Decode(data, new S_Gate_main());
 			}
 			public static S_Gate_main Decode(byte[] data, S_Gate_main msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
 						// Each Info is decoded from its own length-prefixed block. A block with no
 						// known fields still adds an entry, with every presence bit clear.
 						case 1: msg.completedGates.Add(Protocol.Gate.Info.Decode(reader.ReadBytes())); break;
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -994,16 +994,16 @@ namespace Example {
 				return C_Gate_challenge.Decode(data, new C_Gate_challenge());
 			}
 			public static C_Gate_challenge Decode(byte[] data, C_Gate_challenge msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
 						case 1:
 							msg.m_Flag0 |= 1;
 							msg.id = reader.ReadInt32();
 							break;
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;
@@ -1043,15 +1043,15 @@ namespace Example {
 				return C_Gate_checkResult.Decode(data, new C_Gate_checkResult());
 			}
 			public static C_Gate_checkResult Decode(byte[] data, C_Gate_checkResult msg) {
-				uint flag = 0;
+				uint tag = 0;
 				Spark.ProtoBuf.ProtoReader reader = new Spark.ProtoBuf.ProtoReader(data);
-				while (reader.TryReadFieldHeader(out flag)) {
-					uint fieldNum = flag >> 3;
+				while (reader.TryReadFieldHeader(out tag)) {
+					uint fieldNum = tag >> 3;
 					switch (fieldNum) {
 						// Each field-1 occurrence appends one string, and the order on the wire is
 						// kept.
 						case 1: msg.warInfo.Add(reader.ReadString()); break;
-						default: reader.Skip((Spark.ProtoBuf.WireType)(flag & 7)); break;
+						default: reader.Skip((Spark.ProtoBuf.WireType)(tag & 7)); break;
 					}
 				}
 				return msg;

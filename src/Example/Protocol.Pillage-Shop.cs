@@ -55,44 +55,44 @@ namespace Example
 				/// </summary>
 				public static Report Decode(byte[] data, Report msg)
 				{
-					uint flag = 0;
-					ProtoReader r = new ProtoReader(data);
+					uint tag = 0;
+					ProtoReader reader = new ProtoReader(data);
 					// Fields may arrive in any order. Each header is (field number << 3) | wire
-					// type, so flag >> 3 gives the field number.
-					while (r.TryReadFieldHeader(out flag))
+					// type, so tag >> 3 gives the field number.
+					while (reader.TryReadFieldHeader(out tag))
 					{
-						uint idx = flag >> 3;
+						uint idx = tag >> 3;
 						if (idx == 1) // type
 						{
 							msg.m_Flag0 |= 1;
-							msg.type = r.ReadInt32();
+							msg.type = reader.ReadInt32();
 						}
 						else if (idx == 2) // name
 						{
 							msg.m_Flag0 |= 2;
-							msg.name = r.ReadString();
+							msg.name = reader.ReadString();
 						}
 						else if (idx == 3) // isWin
 						{
 							msg.m_Flag0 |= 4;
-							msg.isWin = r.ReadInt32();
+							msg.isWin = reader.ReadInt32();
 						}
 						else if (idx == 4) // trophy
 						{
 							msg.m_Flag0 |= 8;
-							msg.trophy = r.ReadString();
+							msg.trophy = reader.ReadString();
 						}
 						else if (idx == 5) // time
 						{
 							msg.m_Flag0 |= 16;
-							msg.time = r.ReadInt32();
+							msg.time = reader.ReadInt32();
 						}
 						else
 						{
 							// Unknown field numbers are skipped using the wire type in the low
 							// three bits, so extra fields added to the message do not break
 							// decoding.
-							r.Skip((WireType)(flag & 7));
+							reader.Skip((WireType)(tag & 7));
 						}
 					}
 
@@ -105,19 +105,19 @@ namespace Example
 				/// </summary>
 				public static byte[] Encode(int type, string name, int isWin, string trophy, int time)
 				{
-					ProtoWriter w = new ProtoWriter();
-					w.WriteUInt32(8); // 类型
-					w.WriteInt32(type);
-					w.WriteUInt32(18); // 名称
-					w.WriteString(name);
-					w.WriteUInt32(24); // 是否胜利
-					w.WriteInt32(isWin);
-					w.WriteUInt32(34); // 战掠结果
-					w.WriteString(trophy);
-					w.WriteUInt32(40); // 时间
-					w.WriteInt32(time);
+					ProtoWriter writer = new ProtoWriter();
+					writer.WriteUInt32(8); // 类型
+					writer.WriteInt32(type);
+					writer.WriteUInt32(18); // 名称
+					writer.WriteString(name);
+					writer.WriteUInt32(24); // 是否胜利
+					writer.WriteInt32(isWin);
+					writer.WriteUInt32(34); // 战掠结果
+					writer.WriteString(trophy);
+					writer.WriteUInt32(40); // 时间
+					writer.WriteInt32(time);
 
-					return w.GetBytes();
+					return writer.GetBytes();
 				}
 
 				/// <summary>
@@ -217,34 +217,34 @@ namespace Example
 				/// </summary>
 				public static Challenger Decode(byte[] data, Challenger msg)
 				{
-					uint flag = 0;
-					ProtoReader r = new ProtoReader(data);
-					while (r.TryReadFieldHeader(out flag))
+					uint tag = 0;
+					ProtoReader reader = new ProtoReader(data);
+					while (reader.TryReadFieldHeader(out tag))
 					{
-						uint idx = flag >> 3;
+						uint idx = tag >> 3;
 						if (idx == 1) // id
 						{
 							msg.m_Flag0 |= 1;
-							msg.id = r.ReadInt32();
+							msg.id = reader.ReadInt32();
 						}
 						else if (idx == 2) // type
 						{
 							msg.m_Flag0 |= 2;
-							msg.type = r.ReadInt32();
+							msg.type = reader.ReadInt32();
 						}
 						else if (idx == 3) // name
 						{
 							msg.m_Flag0 |= 4;
-							msg.name = r.ReadString();
+							msg.name = reader.ReadString();
 						}
 						else if (idx == 4) // level
 						{
 							msg.m_Flag0 |= 8;
-							msg.level = r.ReadInt32();
+							msg.level = reader.ReadInt32();
 						}
 						else
 						{
-							r.Skip((WireType)(flag & 7));
+							reader.Skip((WireType)(tag & 7));
 						}
 					}
 
@@ -257,17 +257,17 @@ namespace Example
 				/// </summary>
 				public static byte[] Encode(int id, int type, string name, int level)
 				{
-					ProtoWriter w = new ProtoWriter();
-					w.WriteUInt32(8); // 唯一ID
-					w.WriteInt32(id);
-					w.WriteUInt32(16); // 类别
-					w.WriteInt32(type);
-					w.WriteUInt32(26); // 名称
-					w.WriteString(name);
-					w.WriteUInt32(32); // 级别
-					w.WriteInt32(level);
+					ProtoWriter writer = new ProtoWriter();
+					writer.WriteUInt32(8); // 唯一ID
+					writer.WriteInt32(id);
+					writer.WriteUInt32(16); // 类别
+					writer.WriteInt32(type);
+					writer.WriteUInt32(26); // 名称
+					writer.WriteString(name);
+					writer.WriteUInt32(32); // 级别
+					writer.WriteInt32(level);
 
-					return w.GetBytes();
+					return writer.GetBytes();
 				}
 
 				public override string ToString()
@@ -329,19 +329,19 @@ namespace Example
 
 			public static C_Pillage_getChallengers Decode(byte[] data, C_Pillage_getChallengers msg)
 			{
-				uint flag = 0;
-				ProtoReader r = new ProtoReader(data);
-				while (r.TryReadFieldHeader(out flag))
+				uint tag = 0;
+				ProtoReader reader = new ProtoReader(data);
+				while (reader.TryReadFieldHeader(out tag))
 				{
-					uint idx = flag >> 3;
+					uint idx = tag >> 3;
 					if (idx == 1) // itemId
 					{
 						msg.m_Flag0 |= 1;
-						msg.itemId = r.ReadInt32();
+						msg.itemId = reader.ReadInt32();
 					}
 					else
 					{
-						r.Skip((WireType)(flag & 7));
+						reader.Skip((WireType)(tag & 7));
 					}
 				}
 
@@ -350,11 +350,11 @@ namespace Example
 
 			public static byte[] Encode(int itemId)
 			{
-				ProtoWriter w = new ProtoWriter();
-				w.WriteUInt32(8); // 道具ID
-				w.WriteInt32(itemId);
+				ProtoWriter writer = new ProtoWriter();
+				writer.WriteUInt32(8); // 道具ID
+				writer.WriteInt32(itemId);
 
-				return w.GetBytes();
+				return writer.GetBytes();
 			}
 
 			public override string ToString()
@@ -411,21 +411,21 @@ namespace Example
 
 			public static S_Pillage_getChallengers Decode(byte[] data, S_Pillage_getChallengers msg)
 			{
-				uint flag = 0;
-				ProtoReader r = new ProtoReader(data);
-				while (r.TryReadFieldHeader(out flag))
+				uint tag = 0;
+				ProtoReader reader = new ProtoReader(data);
+				while (reader.TryReadFieldHeader(out tag))
 				{
-					uint idx = flag >> 3;
+					uint idx = tag >> 3;
 					if (idx == 1) // challengers
 					{
 						// Each tag-10 entry holds one encoded Challenger, decoded on its own.
 						// Entries are appended, so decoding into an existing msg adds to its
 						// current list.
-						msg.challengers.Add(Protocol.Pillage.Challenger.Decode(r.ReadBytes()));
+						msg.challengers.Add(Protocol.Pillage.Challenger.Decode(reader.ReadBytes()));
 					}
 					else
 					{
-						r.Skip((WireType)(flag & 7));
+						reader.Skip((WireType)(tag & 7));
 					}
 				}
 
@@ -434,7 +434,7 @@ namespace Example
 
 			public static byte[] Encode(List<Protocol.Pillage.Challenger> challengers)
 			{
-				ProtoWriter w = new ProtoWriter();
+				ProtoWriter writer = new ProtoWriter();
 				// A null or empty list writes no bytes at all. After a round trip the list is
 				// empty and HasChallengers is false.
 				if (challengers != null && challengers.Count > 0)
@@ -443,12 +443,12 @@ namespace Example
 					{
 						// The tag is repeated before every element because the list goes out as
 						// repeated length-delimited field 1.
-						w.WriteUInt32(10); // 挑战列表
-						w.WriteBytes(current.GetBytes());
+						writer.WriteUInt32(10); // 挑战列表
+						writer.WriteBytes(current.GetBytes());
 					}
 				}
 
-				return w.GetBytes();
+				return writer.GetBytes();
 			}
 
 			public override string ToString()
@@ -515,29 +515,29 @@ namespace Example
 
 			public static C_Pillage_challenge Decode(byte[] data, C_Pillage_challenge msg)
 			{
-				uint flag = 0;
-				ProtoReader r = new ProtoReader(data);
-				while (r.TryReadFieldHeader(out flag))
+				uint tag = 0;
+				ProtoReader reader = new ProtoReader(data);
+				while (reader.TryReadFieldHeader(out tag))
 				{
-					uint idx = flag >> 3;
+					uint idx = tag >> 3;
 					if (idx == 1) // id
 					{
 						msg.m_Flag0 |= 1;
-						msg.id = r.ReadInt32();
+						msg.id = reader.ReadInt32();
 					}
 					else if (idx == 2) // type
 					{
 						msg.m_Flag0 |= 2;
-						msg.type = r.ReadInt32();
+						msg.type = reader.ReadInt32();
 					}
 					else if (idx == 3) // itemId
 					{
 						msg.m_Flag0 |= 4;
-						msg.itemId = r.ReadInt32();
+						msg.itemId = reader.ReadInt32();
 					}
 					else
 					{
-						r.Skip((WireType)(flag & 7));
+						reader.Skip((WireType)(tag & 7));
 					}
 				}
 
@@ -549,15 +549,15 @@ namespace Example
 			/// </summary>
 			public static byte[] Encode(int id, int type, int itemId)
 			{
-				ProtoWriter w = new ProtoWriter();
-				w.WriteUInt32(8);
-				w.WriteInt32(id);
-				w.WriteUInt32(16);
-				w.WriteInt32(type);
-				w.WriteUInt32(24); // 道具ID
-				w.WriteInt32(itemId);
+				ProtoWriter writer = new ProtoWriter();
+				writer.WriteUInt32(8);
+				writer.WriteInt32(id);
+				writer.WriteUInt32(16);
+				writer.WriteInt32(type);
+				writer.WriteUInt32(24); // 道具ID
+				writer.WriteInt32(itemId);
 
-				return w.GetBytes();
+				return writer.GetBytes();
 			}
 
 			public override string ToString()
@@ -631,29 +631,29 @@ namespace Example
 
 			public static S_Pillage_challenge Decode(byte[] data, S_Pillage_challenge msg)
 			{
-				uint flag = 0;
-				ProtoReader r = new ProtoReader(data);
-				while (r.TryReadFieldHeader(out flag))
+				uint tag = 0;
+				ProtoReader reader = new ProtoReader(data);
+				while (reader.TryReadFieldHeader(out tag))
 				{
-					uint idx = flag >> 3;
+					uint idx = tag >> 3;
 					if (idx == 1) // isWin
 					{
 						msg.m_Flag0 |= 1;
-						msg.isWin = r.ReadInt32();
+						msg.isWin = reader.ReadInt32();
 					}
 					else if (idx == 2) // trophy
 					{
 						msg.m_Flag0 |= 2;
-						msg.trophy = r.ReadString();
+						msg.trophy = reader.ReadString();
 					}
 					else if (idx == 3) // prizeId
 					{
 						msg.m_Flag0 |= 4;
-						msg.prizeId = r.ReadInt32();
+						msg.prizeId = reader.ReadInt32();
 					}
 					else
 					{
-						r.Skip((WireType)(flag & 7));
+						reader.Skip((WireType)(tag & 7));
 					}
 				}
 
@@ -666,15 +666,15 @@ namespace Example
 			/// </summary>
 			public static byte[] Encode(int isWin, string trophy, int prizeId)
 			{
-				ProtoWriter w = new ProtoWriter();
-				w.WriteUInt32(8);
-				w.WriteInt32(isWin);
-				w.WriteUInt32(18);
-				w.WriteString(trophy);
-				w.WriteUInt32(24); // 道具ID
-				w.WriteInt32(prizeId);
+				ProtoWriter writer = new ProtoWriter();
+				writer.WriteUInt32(8);
+				writer.WriteInt32(isWin);
+				writer.WriteUInt32(18);
+				writer.WriteString(trophy);
+				writer.WriteUInt32(24); // 道具ID
+				writer.WriteInt32(prizeId);
 
-				return w.GetBytes();
+				return writer.GetBytes();
 			}
 
 			public override string ToString()
@@ -723,12 +723,12 @@ namespace Example
 
 			public static C_Pillage_prize Decode(byte[] data, C_Pillage_prize msg)
 			{
-				uint flag = 0;
-				ProtoReader r = new ProtoReader(data);
-				while (r.TryReadFieldHeader(out flag))
+				uint tag = 0;
+				ProtoReader reader = new ProtoReader(data);
+				while (reader.TryReadFieldHeader(out tag))
 				{
 					// Every field is unknown here, so each is skipped by its wire type.
-					r.Skip((WireType)(flag & 7));
+					reader.Skip((WireType)(tag & 7));
 				}
 
 				return msg;
@@ -770,11 +770,11 @@ namespace Example
 
 			public static C_Pillage_getReports Decode(byte[] data, C_Pillage_getReports msg)
 			{
-				uint flag = 0;
-				ProtoReader r = new ProtoReader(data);
-				while (r.TryReadFieldHeader(out flag))
+				uint tag = 0;
+				ProtoReader reader = new ProtoReader(data);
+				while (reader.TryReadFieldHeader(out tag))
 				{
-					r.Skip((WireType)(flag & 7));
+					reader.Skip((WireType)(tag & 7));
 				}
 
 				return msg;
@@ -826,20 +826,20 @@ namespace Example
 
 			public static S_Pillage_getReports Decode(byte[] data, S_Pillage_getReports msg)
 			{
-				uint flag = 0;
-				ProtoReader r = new ProtoReader(data);
-				while (r.TryReadFieldHeader(out flag))
+				uint tag = 0;
+				ProtoReader reader = new ProtoReader(data);
+				while (reader.TryReadFieldHeader(out tag))
 				{
-					uint idx = flag >> 3;
+					uint idx = tag >> 3;
 					if (idx == 1) // reports
 					{
 						// Each tag-10 entry is one encoded Report, appended in wire order.
 						// Decoding into a reused msg keeps the reports already in the list.
-						msg.reports.Add(Pillage.Report.Decode(r.ReadBytes()));
+						msg.reports.Add(Pillage.Report.Decode(reader.ReadBytes()));
 					}
 					else
 					{
-						r.Skip((WireType)(flag & 7));
+						reader.Skip((WireType)(tag & 7));
 					}
 				}
 
@@ -848,18 +848,18 @@ namespace Example
 
 			public static byte[] Encode(List<Pillage.Report> reports)
 			{
-				ProtoWriter w = new ProtoWriter();
+				ProtoWriter writer = new ProtoWriter();
 				// A null or empty list writes nothing, so the decoded reports list is empty.
 				if (reports != null && reports.Count > 0)
 				{
 					foreach (Pillage.Report current in reports)
 					{
-						w.WriteUInt32(10); // 战掠报告
-						w.WriteBytes(current.GetBytes());
+						writer.WriteUInt32(10); // 战掠报告
+						writer.WriteBytes(current.GetBytes());
 					}
 				}
 
-				return w.GetBytes();
+				return writer.GetBytes();
 			}
 
 			public override string ToString()
@@ -906,11 +906,11 @@ namespace Example
 
 			public static C_Pillage_avoidWar Decode(byte[] data, C_Pillage_avoidWar msg)
 			{
-				uint flag = 0;
-				ProtoReader r = new ProtoReader(data);
-				while (r.TryReadFieldHeader(out flag))
+				uint tag = 0;
+				ProtoReader reader = new ProtoReader(data);
+				while (reader.TryReadFieldHeader(out tag))
 				{
-					r.Skip((WireType)(flag & 7));
+					reader.Skip((WireType)(tag & 7));
 				}
 
 				return msg;
@@ -950,11 +950,11 @@ namespace Example
 
 			public static Shop Decode(byte[] data, Shop msg)
 			{
-				uint flag = 0;
-				ProtoReader r = new ProtoReader(data);
-				while (r.TryReadFieldHeader(out flag))
+				uint tag = 0;
+				ProtoReader reader = new ProtoReader(data);
+				while (reader.TryReadFieldHeader(out tag))
 				{
-					r.Skip((WireType)(flag & 7));
+					reader.Skip((WireType)(tag & 7));
 				}
 
 				return msg;
@@ -1070,74 +1070,74 @@ namespace Example
 
 				public static Commodity Decode(byte[] data, Commodity msg)
 				{
-					uint flag = 0;
-					ProtoReader r = new ProtoReader(data);
-					while (r.TryReadFieldHeader(out flag))
+					uint tag = 0;
+					ProtoReader reader = new ProtoReader(data);
+					while (reader.TryReadFieldHeader(out tag))
 					{
-						uint idx = flag >> 3;
+						uint idx = tag >> 3;
 						if (idx == 1) // id
 						{
 							msg.m_Flag0 |= 1;
-							msg.id = r.ReadInt32();
+							msg.id = reader.ReadInt32();
 						}
 						else if (idx == 2) // itemType
 						{
 							msg.m_Flag0 |= 2;
-							msg.itemType = r.ReadInt32();
+							msg.itemType = reader.ReadInt32();
 						}
 						else if (idx == 3) // itemId
 						{
 							msg.m_Flag0 |= 4;
-							msg.itemId = r.ReadInt32();
+							msg.itemId = reader.ReadInt32();
 						}
 						else if (idx == 4) // sellST
 						{
 							msg.m_Flag0 |= 8;
-							msg.sellST = r.ReadInt32();
+							msg.sellST = reader.ReadInt32();
 						}
 						else if (idx == 5) // sellET
 						{
 							msg.m_Flag0 |= 16;
-							msg.sellET = r.ReadInt32();
+							msg.sellET = reader.ReadInt32();
 						}
 						else if (idx == 6) // price
 						{
 							msg.m_Flag0 |= 32;
-							msg.price = r.ReadString();
+							msg.price = reader.ReadString();
 						}
 						else if (idx == 7) // sign
 						{
 							msg.m_Flag0 |= 64;
-							msg.sign = r.ReadInt32();
+							msg.sign = reader.ReadInt32();
 						}
 						else if (idx == 8) // saleST
 						{
 							msg.m_Flag0 |= 128;
-							msg.saleST = r.ReadString();
+							msg.saleST = reader.ReadString();
 						}
 						else if (idx == 9) // saleET
 						{
 							msg.m_Flag0 |= 256;
-							msg.saleET = r.ReadString();
+							msg.saleET = reader.ReadString();
 						}
 						else if (idx == 10) // rebate
 						{
 							msg.m_Flag0 |= 512;
-							msg.rebate = r.ReadInt32();
+							msg.rebate = reader.ReadInt32();
 						}
 						else if (idx == 11) // buyMax
 						{
 							msg.m_Flag0 |= 1024;
-							msg.buyMax = r.ReadInt32();
+							msg.buyMax = reader.ReadInt32();
 						}
 						else if (idx == 12) // minVouch
 						{
 							msg.m_Flag0 |= 2048;
-							msg.minVouch = r.ReadInt32();
+							msg.minVouch = reader.ReadInt32();
 						}
 						else
 						{
-							r.Skip((WireType)(flag & 7));
+							reader.Skip((WireType)(tag & 7));
 						}
 					}
 
@@ -1151,33 +1151,33 @@ namespace Example
 				/// </summary>
 				public static byte[] Encode(int id, int itemType, int itemId, int sellST, int sellET, string price, int sign, string saleST, string saleET, int rebate, int buyMax, int minVouch)
 				{
-					ProtoWriter w = new ProtoWriter();
-					w.WriteUInt32(8); // id
-					w.WriteInt32(id);
-					w.WriteUInt32(16); // itemType
-					w.WriteInt32(itemType);
-					w.WriteUInt32(24); // 道具ID
-					w.WriteInt32(itemId);
-					w.WriteUInt32(32); // 开始出售时间戳
-					w.WriteInt32(sellST);
-					w.WriteUInt32(40); // 结束出售时间戳
-					w.WriteInt32(sellET);
-					w.WriteUInt32(50); // 售价
-					w.WriteString(price);
-					w.WriteUInt32(56); // 商品标签值
-					w.WriteInt32(sign);
-					w.WriteUInt32(66); // 开始优惠时间
-					w.WriteString(saleST);
-					w.WriteUInt32(74); // 结束优惠时间
-					w.WriteString(saleET);
-					w.WriteUInt32(80); // 是否返利
-					w.WriteInt32(rebate);
-					w.WriteUInt32(88); // 购买数量
-					w.WriteInt32(buyMax);
-					w.WriteUInt32(96); // 购买要求抵用券数量
-					w.WriteInt32(minVouch);
+					ProtoWriter writer = new ProtoWriter();
+					writer.WriteUInt32(8); // id
+					writer.WriteInt32(id);
+					writer.WriteUInt32(16); // itemType
+					writer.WriteInt32(itemType);
+					writer.WriteUInt32(24); // 道具ID
+					writer.WriteInt32(itemId);
+					writer.WriteUInt32(32); // 开始出售时间戳
+					writer.WriteInt32(sellST);
+					writer.WriteUInt32(40); // 结束出售时间戳
+					writer.WriteInt32(sellET);
+					writer.WriteUInt32(50); // 售价
+					writer.WriteString(price);
+					writer.WriteUInt32(56); // 商品标签值
+					writer.WriteInt32(sign);
+					writer.WriteUInt32(66); // 开始优惠时间
+					writer.WriteString(saleST);
+					writer.WriteUInt32(74); // 结束优惠时间
+					writer.WriteString(saleET);
+					writer.WriteUInt32(80); // 是否返利
+					writer.WriteInt32(rebate);
+					writer.WriteUInt32(88); // 购买数量
+					writer.WriteInt32(buyMax);
+					writer.WriteUInt32(96); // 购买要求抵用券数量
+					writer.WriteInt32(minVouch);
 
-					return w.GetBytes();
+					return writer.GetBytes();
 				}
 
 				public override string ToString()
@@ -1262,11 +1262,11 @@ namespace Example
 
 			public static C_Shop_getCommodities Decode(byte[] data, C_Shop_getCommodities msg)
 			{
-				uint flag = 0;
-				ProtoReader r = new ProtoReader(data);
-				while (r.TryReadFieldHeader(out flag))
+				uint tag = 0;
+				ProtoReader reader = new ProtoReader(data);
+				while (reader.TryReadFieldHeader(out tag))
 				{
-					r.Skip((WireType)(flag & 7));
+					reader.Skip((WireType)(tag & 7));
 				}
 
 				return msg;
@@ -1322,22 +1322,22 @@ namespace Example
 
 			public static S_Shop_getCommodities Decode(byte[] data, S_Shop_getCommodities msg)
 			{
-				uint flag = 0;
-				ProtoReader r = new ProtoReader(data);
-				while (r.TryReadFieldHeader(out flag))
+				uint tag = 0;
+				ProtoReader reader = new ProtoReader(data);
+				while (reader.TryReadFieldHeader(out tag))
 				{
-					uint idx = flag >> 3;
+					uint idx = tag >> 3;
 					if (idx == 1) // commodities
 					{
 						msg.m_Flag0 |= 1;
 						// This merges into the existing msg.commodities object instead of
 						// replacing it. If field 1 appears twice, later values overwrite matching
 						// fields and earlier flags stay set.
-						Shop.Commodity.Decode(r.ReadBytes(), msg.commodities);
+						Shop.Commodity.Decode(reader.ReadBytes(), msg.commodities);
 					}
 					else
 					{
-						r.Skip((WireType)(flag & 7));
+						reader.Skip((WireType)(tag & 7));
 					}
 				}
 
@@ -1346,20 +1346,20 @@ namespace Example
 
 			public static byte[] Encode(Shop.Commodity commodities)
 			{
-				ProtoWriter w = new ProtoWriter();
+				ProtoWriter writer = new ProtoWriter();
 				// Tag 10 is field 1 with wire type 2, since (1 << 3) | 2 = 10. It is written
 				// before the null check, so a length-delimited body must always follow it.
-				w.WriteUInt32(10);
+				writer.WriteUInt32(10);
 				if (commodities != null)
 				{
-					w.WriteBytes(commodities.GetBytes());
+					writer.WriteBytes(commodities.GetBytes());
 				}
 				else
 				{
-					w.WriteBytes(new Shop.Commodity ().GetBytes());
+					writer.WriteBytes(new Shop.Commodity ().GetBytes());
 				}
 
-				return w.GetBytes();
+				return writer.GetBytes();
 			}
 
 			public override string ToString()
@@ -1419,24 +1419,24 @@ namespace Example
 			/// </summary>
 			public static C_Shop_purchase Decode(byte[] data, C_Shop_purchase msg)
 			{
-				uint flag = 0;
-				ProtoReader r = new ProtoReader(data);
-				while (r.TryReadFieldHeader(out flag))
+				uint tag = 0;
+				ProtoReader reader = new ProtoReader(data);
+				while (reader.TryReadFieldHeader(out tag))
 				{
-					uint idx = flag >> 3;
+					uint idx = tag >> 3;
 					if (idx == 1) // id
 					{
 						msg.m_Flag0 |= 1;
-						msg.id = r.ReadInt32();
+						msg.id = reader.ReadInt32();
 					}
 					else if (idx == 2) // num
 					{
 						msg.m_Flag0 |= 2;
-						msg.num = r.ReadInt32();
+						msg.num = reader.ReadInt32();
 					}
 					else
 					{
-						r.Skip((WireType)(flag & 7));
+						reader.Skip((WireType)(tag & 7));
 					}
 				}
 

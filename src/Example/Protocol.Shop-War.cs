@@ -19,15 +19,15 @@ namespace Example
             /// </summary>
             public static byte[] Encode(int id, int num)
             {
-                var pw = new ProtoWriter();
+                var writer = new ProtoWriter();
                 // Each field is preceded by a protobuf key: (field number << 3) | wire type. 8
                 // means field 1 as a varint (wire type 0), and 16 means field 2 as a varint.
-                pw.WriteUInt32(8);
-                pw.WriteInt32(id);
+                writer.WriteUInt32(8);
+                writer.WriteInt32(id);
                 // 16 = (2 << 3) | 0, so num is field 2, a varint.
-                pw.WriteUInt32(16);
-                pw.WriteInt32(num);
-                return pw.GetBytes();
+                writer.WriteUInt32(16);
+                writer.WriteInt32(num);
+                return writer.GetBytes();
             }
 
             /// <summary>
@@ -225,23 +225,23 @@ namespace Example
             /// </summary>
             public static byte[] Encode(int num, List<string> awards, bool status)
             {
-                var pw = new ProtoWriter();
-                pw.WriteUInt32(8);
-                pw.WriteInt32(num);
+                var writer = new ProtoWriter();
+                writer.WriteUInt32(8);
+                writer.WriteInt32(num);
                 // A null or empty list writes nothing for field 2. The decoder then sees no
                 // awards, which matches HasAwards being false.
                 if (awards != null && awards.Count > 0) {
                     foreach (var value in awards) {
                         // 18 = (2 << 3) | 2. The key is repeated before every string because each
                         // element is its own length-delimited entry.
-                        pw.WriteUInt32(18);
-                        pw.WriteString(value);
+                        writer.WriteUInt32(18);
+                        writer.WriteString(value);
                     }
                 }
                 // 24 = (3 << 3) | 0, so status is field 3, sent as a varint bool.
-                pw.WriteUInt32(24);
-                pw.WriteBoolean(status);
-                return pw.GetBytes();
+                writer.WriteUInt32(24);
+                writer.WriteBoolean(status);
+                return writer.GetBytes();
             }
 
             /// <summary>
@@ -407,14 +407,14 @@ namespace Example
             /// </summary>
             public static byte[] Encode(string name, int icon)
             {
-                var pw = new ProtoWriter();
+                var writer = new ProtoWriter();
                 // 10 = (1 << 3) | 2, so name is field 1, a length-delimited string.
-                pw.WriteUInt32(10);
-                pw.WriteString(name);
+                writer.WriteUInt32(10);
+                writer.WriteString(name);
                 // 16 = (2 << 3) | 0, so icon is field 2, a varint.
-                pw.WriteUInt32(16);
-                pw.WriteInt32(icon);
-                return pw.GetBytes();
+                writer.WriteUInt32(16);
+                writer.WriteInt32(icon);
+                return writer.GetBytes();
             }
 
             /// <summary>
@@ -495,10 +495,10 @@ namespace Example
             /// </summary>
             public static byte[] Encode(int id)
             {
-                var pw = new ProtoWriter();
-                pw.WriteUInt32(8);
-                pw.WriteInt32(id);
-                return pw.GetBytes();
+                var writer = new ProtoWriter();
+                writer.WriteUInt32(8);
+                writer.WriteInt32(id);
+                return writer.GetBytes();
             }
 
             /// <summary>
@@ -815,42 +815,42 @@ namespace Example
             /// </summary>
             public static byte[] Encode(int id, string name, int icon, int level, int vip, int gold, int cp, int exp, int star, int silver, int gift, int pveHp, int pveHpTime, int pvpHp, int pvpHpTime)
             {
-                var pw = new ProtoWriter();
+                var writer = new ProtoWriter();
                 // The keys go 8, 18, 24, 32 … 120. Each is fieldNumber × 8 plus the wire type.
                 // Name (field 2) is the only length-delimited one, so it uses 18 = 16 + 2. Field
                 // 15 gives 15 × 8 = 120, which is still a single-byte varint key.
-                pw.WriteUInt32(8);
-                pw.WriteInt32(id);
+                writer.WriteUInt32(8);
+                writer.WriteInt32(id);
                 // 18 = (2 << 3) | 2, so name is sent length-delimited as field 2.
-                pw.WriteUInt32(18);
-                pw.WriteString(name);
-                pw.WriteUInt32(24);
-                pw.WriteInt32(icon);
-                pw.WriteUInt32(32);
-                pw.WriteInt32(level);
-                pw.WriteUInt32(40);
-                pw.WriteInt32(vip);
-                pw.WriteUInt32(48);
-                pw.WriteInt32(gold);
-                pw.WriteUInt32(56);
-                pw.WriteInt32(cp);
-                pw.WriteUInt32(64);
-                pw.WriteInt32(exp);
-                pw.WriteUInt32(72);
-                pw.WriteInt32(star);
-                pw.WriteUInt32(80);
-                pw.WriteInt32(silver);
-                pw.WriteUInt32(88);
-                pw.WriteInt32(gift);
-                pw.WriteUInt32(96);
-                pw.WriteInt32(pveHp);
-                pw.WriteUInt32(104);
-                pw.WriteInt32(pveHpTime);
-                pw.WriteUInt32(112);
-                pw.WriteInt32(pvpHp);
-                pw.WriteUInt32(120);
-                pw.WriteInt32(pvpHpTime);
-                return pw.GetBytes();
+                writer.WriteUInt32(18);
+                writer.WriteString(name);
+                writer.WriteUInt32(24);
+                writer.WriteInt32(icon);
+                writer.WriteUInt32(32);
+                writer.WriteInt32(level);
+                writer.WriteUInt32(40);
+                writer.WriteInt32(vip);
+                writer.WriteUInt32(48);
+                writer.WriteInt32(gold);
+                writer.WriteUInt32(56);
+                writer.WriteInt32(cp);
+                writer.WriteUInt32(64);
+                writer.WriteInt32(exp);
+                writer.WriteUInt32(72);
+                writer.WriteInt32(star);
+                writer.WriteUInt32(80);
+                writer.WriteInt32(silver);
+                writer.WriteUInt32(88);
+                writer.WriteInt32(gift);
+                writer.WriteUInt32(96);
+                writer.WriteInt32(pveHp);
+                writer.WriteUInt32(104);
+                writer.WriteInt32(pveHpTime);
+                writer.WriteUInt32(112);
+                writer.WriteInt32(pvpHp);
+                writer.WriteUInt32(120);
+                writer.WriteInt32(pvpHpTime);
+                return writer.GetBytes();
             }
 
             /// <summary>
@@ -970,11 +970,11 @@ namespace Example
             /// </summary>
             public static byte[] Encode(string name)
             {
-                var pw = new ProtoWriter();
+                var writer = new ProtoWriter();
                 // 10 = (1 << 3) | 2, so name is field 1, length-delimited.
-                pw.WriteUInt32(10);
-                pw.WriteString(name);
-                return pw.GetBytes();
+                writer.WriteUInt32(10);
+                writer.WriteString(name);
+                return writer.GetBytes();
             }
 
             /// <summary>
@@ -1050,11 +1050,11 @@ namespace Example
             /// </summary>
             public static byte[] Encode(string icon)
             {
-                var pw = new ProtoWriter();
+                var writer = new ProtoWriter();
                 // 10 = (1 << 3) | 2, so icon is written as a string in field 1.
-                pw.WriteUInt32(10);
-                pw.WriteString(icon);
-                return pw.GetBytes();
+                writer.WriteUInt32(10);
+                writer.WriteString(icon);
+                return writer.GetBytes();
             }
 
             /// <summary>
@@ -1146,13 +1146,13 @@ namespace Example
             /// </summary>
             public static byte[] Encode(int num, int gold)
             {
-                var pw = new ProtoWriter();
+                var writer = new ProtoWriter();
                 // 8 and 16 are fields 1 and 2, both varints.
-                pw.WriteUInt32(8);
-                pw.WriteInt32(num);
-                pw.WriteUInt32(16);
-                pw.WriteInt32(gold);
-                return pw.GetBytes();
+                writer.WriteUInt32(8);
+                writer.WriteInt32(num);
+                writer.WriteUInt32(16);
+                writer.WriteInt32(gold);
+                return writer.GetBytes();
             }
 
             /// <summary>
@@ -1231,11 +1231,11 @@ namespace Example
             /// </summary>
             public static byte[] Encode(int pveHp)
             {
-                var pw = new ProtoWriter();
+                var writer = new ProtoWriter();
                 // 8 = (1 << 3) | 0, so pveHp is field 1, a varint.
-                pw.WriteUInt32(8);
-                pw.WriteInt32(pveHp);
-                return pw.GetBytes();
+                writer.WriteUInt32(8);
+                writer.WriteInt32(pveHp);
+                return writer.GetBytes();
             }
 
             /// <summary>
@@ -1482,28 +1482,28 @@ namespace Example
                 /// </summary>
                 public static byte[] Encode(int id, string birdclass, int position, int equipmentmain, int equipmentoff, int head, int rageuse, int healthleft, int isalive)
                 {
-                    var pw = new ProtoWriter();
+                    var writer = new ProtoWriter();
                     // The keys run 8, 18, 24 … 72 for fields 1 to 9. birdclass (field 2) is the
                     // only string, so it uses (2 << 3) | 2 = 18.
-                    pw.WriteUInt32(8);
-                    pw.WriteInt32(id);
-                    pw.WriteUInt32(18);
-                    pw.WriteString(birdclass);
-                    pw.WriteUInt32(24);
-                    pw.WriteInt32(position);
-                    pw.WriteUInt32(32);
-                    pw.WriteInt32(equipmentmain);
-                    pw.WriteUInt32(40);
-                    pw.WriteInt32(equipmentoff);
-                    pw.WriteUInt32(48);
-                    pw.WriteInt32(head);
-                    pw.WriteUInt32(56);
-                    pw.WriteInt32(rageuse);
-                    pw.WriteUInt32(64);
-                    pw.WriteInt32(healthleft);
-                    pw.WriteUInt32(72);
-                    pw.WriteInt32(isalive);
-                    return pw.GetBytes();
+                    writer.WriteUInt32(8);
+                    writer.WriteInt32(id);
+                    writer.WriteUInt32(18);
+                    writer.WriteString(birdclass);
+                    writer.WriteUInt32(24);
+                    writer.WriteInt32(position);
+                    writer.WriteUInt32(32);
+                    writer.WriteInt32(equipmentmain);
+                    writer.WriteUInt32(40);
+                    writer.WriteInt32(equipmentoff);
+                    writer.WriteUInt32(48);
+                    writer.WriteInt32(head);
+                    writer.WriteUInt32(56);
+                    writer.WriteInt32(rageuse);
+                    writer.WriteUInt32(64);
+                    writer.WriteInt32(healthleft);
+                    writer.WriteUInt32(72);
+                    writer.WriteInt32(isalive);
+                    return writer.GetBytes();
                 }
 
                 /// <summary>
