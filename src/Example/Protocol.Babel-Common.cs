@@ -10,9 +10,6 @@ namespace Example
     {
         public partial class C_Babel_reset
         {
-            /// <summary>
-            /// STATIC
-            /// </summary>
             public static C_Babel_reset Decode( byte[] data, C_Babel_reset msg)
             {
                 uint tag = 0;
@@ -173,9 +170,6 @@ namespace Example
                 return msg;
             }
 
-            /// <summary>
-            /// STATIC
-            /// </summary>
             public static byte[] Encode( )
             {
                 return new byte[0];
@@ -220,9 +214,6 @@ namespace Example
                 return msg;
             }
 
-            /// <summary>
-            /// STATIC
-            /// </summary>
             public static byte[] Encode( )
             {
                 return new byte[0];
@@ -422,9 +413,6 @@ namespace Example
                 return msg;
             }
 
-            /// <summary>
-            /// STATIC
-            /// </summary>
             public static byte[] Encode( )
             {
                 return new byte[0];
@@ -732,9 +720,6 @@ namespace Example
                 return msg;
             }
 
-            /// <summary>
-            /// STATIC
-            /// </summary>
             public static byte[] Encode( )
             {
                 return new byte[0];
@@ -862,9 +847,6 @@ namespace Example
                 return msg;
             }
 
-            /// <summary>
-            /// STATIC
-            /// </summary>
             public static byte[] Encode( )
             {
                 return new byte[0];
@@ -906,9 +888,6 @@ namespace Example
                 return msg;
             }
 
-            /// <summary>
-            /// STATIC
-            /// </summary>
             public static byte[] Encode( )
             {
                 return new byte[0];
@@ -1030,9 +1009,6 @@ namespace Example
                 return msg;
             }
 
-            /// <summary>
-            /// STATIC
-            /// </summary>
             public static byte[] Encode( )
             {
                 return new byte[0];
