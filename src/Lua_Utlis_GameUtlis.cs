@@ -13,8 +13,8 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int constructor(System.IntPtr l) {
 		try {
-			Utlis.GameUtlis a = new Utlis.GameUtlis();
-			SLua.LuaObject.pushValue(l, (object)a);
+			Utlis.GameUtlis o = new Utlis.GameUtlis();
+			SLua.LuaObject.pushValue(l, (object)o);
 			return 1;
 		} catch (System.Exception e) {
 			// Managed exceptions must not cross into native Lua code, so each one is turned into a
@@ -27,13 +27,13 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int MoveToParent_s(System.IntPtr l) {
 		try {
-			UnityEngine.Transform a;
+			UnityEngine.Transform a1;
 			// checkType raises a Lua error if the argument is not a Transform, and that error is
 			// reported through the catch below.
-			SLua.LuaObject.checkType<UnityEngine.Transform>(l, 1, out a);
-			UnityEngine.Transform b;
-			SLua.LuaObject.checkType<UnityEngine.Transform>(l, 2, out b);
-			Utlis.GameUtlis.MoveToParent(a, b);
+			SLua.LuaObject.checkType<UnityEngine.Transform>(l, 1, out a1);
+			UnityEngine.Transform a2;
+			SLua.LuaObject.checkType<UnityEngine.Transform>(l, 2, out a2);
+			Utlis.GameUtlis.MoveToParent(a1, a2);
 			return 0;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -43,8 +43,8 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int IsUseSdk_s(System.IntPtr l) {
 		try {
-			bool a = Utlis.GameUtlis.IsUseSdk();
-			SLua.LuaObject.pushValue(l, a);
+			bool ret = Utlis.GameUtlis.IsUseSdk();
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -54,8 +54,8 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int IsDebug_s(System.IntPtr l) {
 		try {
-			bool a = Utlis.GameUtlis.IsDebug();
-			SLua.LuaObject.pushValue(l, a);
+			bool ret = Utlis.GameUtlis.IsDebug();
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -65,8 +65,8 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int IsIos_s(System.IntPtr l) {
 		try {
-			bool a = Utlis.GameUtlis.IsIos();
-			SLua.LuaObject.pushValue(l, a);
+			bool ret = Utlis.GameUtlis.IsIos();
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -76,8 +76,8 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int IsAndroid_s(System.IntPtr l) {
 		try {
-			bool a = Utlis.GameUtlis.IsAndroid();
-			SLua.LuaObject.pushValue(l, a);
+			bool ret = Utlis.GameUtlis.IsAndroid();
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -87,12 +87,12 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int GetBound_s(System.IntPtr l) {
 		try {
-			UnityEngine.Transform a;
-			SLua.LuaObject.checkType<UnityEngine.Transform>(l, 1, out a);
-			UnityEngine.Bounds b = Utlis.GameUtlis.GetBound(a);
+			UnityEngine.Transform a1;
+			SLua.LuaObject.checkType<UnityEngine.Transform>(l, 1, out a1);
+			UnityEngine.Bounds ret = Utlis.GameUtlis.GetBound(a1);
 			// Bounds is a struct, so casting it to object pushes a boxed copy; later changes to it
 			// on the Lua side do not affect any transform.
-			SLua.LuaObject.pushValue(l, (object)b);
+			SLua.LuaObject.pushValue(l, (object)ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -102,12 +102,12 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int IsNull_s(System.IntPtr l) {
 		try {
-			UnityEngine.Object a;
+			UnityEngine.Object a1;
 			// Checks for a UnityEngine.Object and not for a Lua nil, so the check is made against
 			// Unity's own notion of a destroyed object.
-			SLua.LuaObject.checkType<UnityEngine.Object>(l, 1, out a);
-			bool b = Utlis.GameUtlis.IsNull(a);
-			SLua.LuaObject.pushValue(l, b);
+			SLua.LuaObject.checkType<UnityEngine.Object>(l, 1, out a1);
+			bool ret = Utlis.GameUtlis.IsNull(a1);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -117,10 +117,10 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int SubStrRemoveWhites_s(System.IntPtr l) {
 		try {
-			string a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			string b = Utlis.GameUtlis.SubStrRemoveWhites(a);
-			SLua.LuaObject.pushValue(l, b);
+			string a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			string ret = Utlis.GameUtlis.SubStrRemoveWhites(a1);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -130,12 +130,12 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int IsWhiteSpace_s(System.IntPtr l) {
 		try {
-			char a;
+			char a1;
 			// The Lua value must convert to a single char; a longer string does not match this
 			// parameter.
-			SLua.LuaObject.checkType<char>(l, 1, out a);
-			bool b = Utlis.GameUtlis.IsWhiteSpace(a);
-			SLua.LuaObject.pushValue(l, b);
+			SLua.LuaObject.checkType<char>(l, 1, out a1);
+			bool ret = Utlis.GameUtlis.IsWhiteSpace(a1);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -145,9 +145,9 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int Destroy_s(System.IntPtr l) {
 		try {
-			UnityEngine.Object a;
-			SLua.LuaObject.checkType<UnityEngine.Object>(l, 1, out a);
-			Utlis.GameUtlis.Destroy(a);
+			UnityEngine.Object a1;
+			SLua.LuaObject.checkType<UnityEngine.Object>(l, 1, out a1);
+			Utlis.GameUtlis.Destroy(a1);
 			return 0;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -161,26 +161,26 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 			// the single-parameter AddChild, without any type test.
 			int argc = LuaInterface.LuaDLL.lua_gettop(l);
 			if (argc == 1) {
-				UnityEngine.GameObject a;
-				SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a);
-				UnityEngine.GameObject b = Utlis.GameUtlis.AddChild(a);
-				SLua.LuaObject.pushValue(l, (UnityEngine.Object)b);
+				UnityEngine.GameObject a1;
+				SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a1);
+				UnityEngine.GameObject ret = Utlis.GameUtlis.AddChild(a1);
+				SLua.LuaObject.pushValue(l, (UnityEngine.Object)ret);
 				return 1;
 			} else if (SLua.LuaObject.matchType(l, argc, 1, typeof(UnityEngine.GameObject), typeof(UnityEngine.GameObject))) {
-				UnityEngine.GameObject c;
-				SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out c);
-				UnityEngine.GameObject d;
-				SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 2, out d);
-				UnityEngine.GameObject e = Utlis.GameUtlis.AddChild(c, d);
-				SLua.LuaObject.pushValue(l, (UnityEngine.Object)e);
+				UnityEngine.GameObject a1;
+				SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a1);
+				UnityEngine.GameObject a2;
+				SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 2, out a2);
+				UnityEngine.GameObject ret = Utlis.GameUtlis.AddChild(a1, a2);
+				SLua.LuaObject.pushValue(l, (UnityEngine.Object)ret);
 				return 1;
 			} else if (SLua.LuaObject.matchType(l, argc, 1, typeof(UnityEngine.GameObject), typeof(bool))) {
-				UnityEngine.GameObject f;
-				SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out f);
-				bool g;
-				SLua.LuaObject.checkType(l, 2, out g);
-				UnityEngine.GameObject h = Utlis.GameUtlis.AddChild(f, g);
-				SLua.LuaObject.pushValue(l, (UnityEngine.Object)h);
+				UnityEngine.GameObject a1;
+				SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a1);
+				bool a2;
+				SLua.LuaObject.checkType(l, 2, out a2);
+				UnityEngine.GameObject ret = Utlis.GameUtlis.AddChild(a1, a2);
+				SLua.LuaObject.pushValue(l, (UnityEngine.Object)ret);
 				return 1;
 			} else {
 				// Any other count or type mix lands here, including zero arguments and more than
@@ -196,11 +196,11 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int SetLayer_s(System.IntPtr l) {
 		try {
-			UnityEngine.GameObject a;
-			SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a);
-			int b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			Utlis.GameUtlis.SetLayer(a, b);
+			UnityEngine.GameObject a1;
+			SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a1);
+			int a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			Utlis.GameUtlis.SetLayer(a1, a2);
 			return 0;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -210,11 +210,11 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int SetActiveChildren_s(System.IntPtr l) {
 		try {
-			UnityEngine.GameObject a;
-			SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a);
-			bool b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			Utlis.GameUtlis.SetActiveChildren(a, b);
+			UnityEngine.GameObject a1;
+			SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a1);
+			bool a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			Utlis.GameUtlis.SetActiveChildren(a1, a2);
 			return 0;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -224,11 +224,11 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int SetLocalRotationChildren_s(System.IntPtr l) {
 		try {
-			UnityEngine.GameObject a;
-			SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a);
-			UnityEngine.Quaternion b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			Utlis.GameUtlis.SetLocalRotationChildren(a, b);
+			UnityEngine.GameObject a1;
+			SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a1);
+			UnityEngine.Quaternion a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			Utlis.GameUtlis.SetLocalRotationChildren(a1, a2);
 			return 0;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -238,11 +238,11 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int SetActiveSelf_s(System.IntPtr l) {
 		try {
-			UnityEngine.GameObject a;
-			SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a);
-			bool b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			Utlis.GameUtlis.SetActiveSelf(a, b);
+			UnityEngine.GameObject a1;
+			SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a1);
+			bool a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			Utlis.GameUtlis.SetActiveSelf(a1, a2);
 			return 0;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -256,20 +256,20 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 			// Dispatch is by count alone: two arguments call SetActive(go, bool), three call
 			// SetActive(go, bool, bool). Other counts raise an error.
 			if (argc == 2) {
-				UnityEngine.GameObject a;
-				SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a);
-				bool b;
-				SLua.LuaObject.checkType(l, 2, out b);
-				Utlis.GameUtlis.SetActive(a, b);
+				UnityEngine.GameObject a1;
+				SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a1);
+				bool a2;
+				SLua.LuaObject.checkType(l, 2, out a2);
+				Utlis.GameUtlis.SetActive(a1, a2);
 				return 0;
 			} else if (argc == 3) {
-				UnityEngine.GameObject c;
-				SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out c);
-				bool d;
-				SLua.LuaObject.checkType(l, 2, out d);
-				bool e;
-				SLua.LuaObject.checkType(l, 3, out e);
-				Utlis.GameUtlis.SetActive(c, d, e);
+				UnityEngine.GameObject a1;
+				SLua.LuaObject.checkType<UnityEngine.GameObject>(l, 1, out a1);
+				bool a2;
+				SLua.LuaObject.checkType(l, 2, out a2);
+				bool a3;
+				SLua.LuaObject.checkType(l, 3, out a3);
+				Utlis.GameUtlis.SetActive(a1, a2, a3);
 				return 0;
 			} else {
 				LuaInterface.LuaDLL.luaL_error(l, "No matched override function to call");
@@ -283,14 +283,14 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int CreateTextureFromAtlas_s(System.IntPtr l) {
 		try {
-			UnityEngine.Texture2D a;
-			SLua.LuaObject.checkType<UnityEngine.Texture2D>(l, 1, out a);
-			UnityEngine.Rect b;
-			SLua.LuaObject.checkType<UnityEngine.Rect>(l, 2, out b);
-			UnityEngine.Texture2D c = Utlis.GameUtlis.CreateTextureFromAtlas(a, b);
+			UnityEngine.Texture2D a1;
+			SLua.LuaObject.checkType<UnityEngine.Texture2D>(l, 1, out a1);
+			UnityEngine.Rect a2;
+			SLua.LuaObject.checkType<UnityEngine.Rect>(l, 2, out a2);
+			UnityEngine.Texture2D ret = Utlis.GameUtlis.CreateTextureFromAtlas(a1, a2);
 			// Pushed as UnityEngine.Object so the binding layer treats the new texture as a Unity
 			// object reference.
-			SLua.LuaObject.pushValue(l, (UnityEngine.Object)c);
+			SLua.LuaObject.pushValue(l, (UnityEngine.Object)ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -300,10 +300,10 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int CreateTextureFromSprite_s(System.IntPtr l) {
 		try {
-			UnityEngine.Sprite a;
-			SLua.LuaObject.checkType<UnityEngine.Sprite>(l, 1, out a);
-			UnityEngine.Texture2D b = Utlis.GameUtlis.CreateTextureFromSprite(a);
-			SLua.LuaObject.pushValue(l, (UnityEngine.Object)b);
+			UnityEngine.Sprite a1;
+			SLua.LuaObject.checkType<UnityEngine.Sprite>(l, 1, out a1);
+			UnityEngine.Texture2D ret = Utlis.GameUtlis.CreateTextureFromSprite(a1);
+			SLua.LuaObject.pushValue(l, (UnityEngine.Object)ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -313,15 +313,15 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int SetOffsetAndScaleFromSprite_s(System.IntPtr l) {
 		try {
-			UnityEngine.Material a;
-			SLua.LuaObject.checkType<UnityEngine.Material>(l, 1, out a);
-			string b;
+			UnityEngine.Material a1;
+			SLua.LuaObject.checkType<UnityEngine.Material>(l, 1, out a1);
+			string a2;
 			// The second argument is taken as a string and passed on unchanged before the sprite,
 			// so the argument order in Lua must be material, string, sprite.
-			SLua.LuaObject.checkType(l, 2, out b);
-			UnityEngine.Sprite c;
-			SLua.LuaObject.checkType<UnityEngine.Sprite>(l, 3, out c);
-			Utlis.GameUtlis.SetOffsetAndScaleFromSprite(a, b, c);
+			SLua.LuaObject.checkType(l, 2, out a2);
+			UnityEngine.Sprite a3;
+			SLua.LuaObject.checkType<UnityEngine.Sprite>(l, 3, out a3);
+			Utlis.GameUtlis.SetOffsetAndScaleFromSprite(a1, a2, a3);
 			return 0;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -331,11 +331,11 @@ public class Lua_Utlis_GameUtlis : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int SetImageColorEnable_s(System.IntPtr l) {
 		try {
-			UnityEngine.UI.Image a;
-			SLua.LuaObject.checkType<UnityEngine.UI.Image>(l, 1, out a);
-			bool b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			Utlis.GameUtlis.SetImageColorEnable(a, b);
+			UnityEngine.UI.Image a1;
+			SLua.LuaObject.checkType<UnityEngine.UI.Image>(l, 1, out a1);
+			bool a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			Utlis.GameUtlis.SetImageColorEnable(a1, a2);
 			return 0;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());

@@ -8,8 +8,8 @@ public class Lua_Utlis_Mathfx : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int constructor(System.IntPtr l) {
 		try {
-			Utlis.Mathfx a = new Utlis.Mathfx();
-			SLua.LuaObject.pushValue(l, (object)a);
+			Utlis.Mathfx o = new Utlis.Mathfx();
+			SLua.LuaObject.pushValue(l, (object)o);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -23,26 +23,26 @@ public class Lua_Utlis_Mathfx : SLua.LuaObject {
 			// The Vector3 form is tried before the float form. A call with three numbers fails
 			// this test and falls through to the scalar overload.
 			if (SLua.LuaObject.matchType(l, argc, 1, typeof(UnityEngine.Vector3), typeof(UnityEngine.Vector3), typeof(float))) {
-				UnityEngine.Vector3 a;
+				UnityEngine.Vector3 a1;
 				// Vector3 arguments come in as value copies, so the helper cannot change the
 				// caller's vectors.
-				SLua.LuaObject.checkType(l, 1, out a);
-				UnityEngine.Vector3 b;
-				SLua.LuaObject.checkType(l, 2, out b);
-				float c;
-				SLua.LuaObject.checkType(l, 3, out c);
-				bool d = Utlis.Mathfx.Approx(a, b, c);
-				SLua.LuaObject.pushValue(l, d);
+				SLua.LuaObject.checkType(l, 1, out a1);
+				UnityEngine.Vector3 a2;
+				SLua.LuaObject.checkType(l, 2, out a2);
+				float a3;
+				SLua.LuaObject.checkType(l, 3, out a3);
+				bool ret = Utlis.Mathfx.Approx(a1, a2, a3);
+				SLua.LuaObject.pushValue(l, ret);
 				return 1;
 			} else if (SLua.LuaObject.matchType(l, argc, 1, typeof(float), typeof(float), typeof(float))) {
-				float e;
-				SLua.LuaObject.checkType(l, 1, out e);
-				float f;
-				SLua.LuaObject.checkType(l, 2, out f);
-				float g;
-				SLua.LuaObject.checkType(l, 3, out g);
-				bool h = Utlis.Mathfx.Approx(e, f, g);
-				SLua.LuaObject.pushValue(l, h);
+				float a1;
+				SLua.LuaObject.checkType(l, 1, out a1);
+				float a2;
+				SLua.LuaObject.checkType(l, 2, out a2);
+				float a3;
+				SLua.LuaObject.checkType(l, 3, out a3);
+				bool ret = Utlis.Mathfx.Approx(a1, a2, a3);
+				SLua.LuaObject.pushValue(l, ret);
 				return 1;
 			} else {
 				// Any other argument shape, such as two numbers or mixed vector and number
@@ -58,16 +58,16 @@ public class Lua_Utlis_Mathfx : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int Berp_s(System.IntPtr l) {
 		try {
-			float a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			float b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			float c;
-			SLua.LuaObject.checkType(l, 3, out c);
+			float a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			float a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			float a3;
+			SLua.LuaObject.checkType(l, 3, out a3);
 			// The three floats are forwarded in Lua order, with no clamping here. Any range limit
 			// on the third value belongs to the helper itself.
-			float d = Utlis.Mathfx.Berp(a, b, c);
-			SLua.LuaObject.pushValue(l, d);
+			float ret = Utlis.Mathfx.Berp(a1, a2, a3);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -77,10 +77,10 @@ public class Lua_Utlis_Mathfx : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int Bounce_s(System.IntPtr l) {
 		try {
-			float a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			float b = Utlis.Mathfx.Bounce(a);
-			SLua.LuaObject.pushValue(l, b);
+			float a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			float ret = Utlis.Mathfx.Bounce(a1);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -90,14 +90,14 @@ public class Lua_Utlis_Mathfx : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int Clerp_s(System.IntPtr l) {
 		try {
-			float a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			float b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			float c;
-			SLua.LuaObject.checkType(l, 3, out c);
-			float d = Utlis.Mathfx.Clerp(a, b, c);
-			SLua.LuaObject.pushValue(l, d);
+			float a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			float a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			float a3;
+			SLua.LuaObject.checkType(l, 3, out a3);
+			float ret = Utlis.Mathfx.Clerp(a1, a2, a3);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -107,14 +107,14 @@ public class Lua_Utlis_Mathfx : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int Coserp_s(System.IntPtr l) {
 		try {
-			float a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			float b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			float c;
-			SLua.LuaObject.checkType(l, 3, out c);
-			float d = Utlis.Mathfx.Coserp(a, b, c);
-			SLua.LuaObject.pushValue(l, d);
+			float a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			float a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			float a3;
+			SLua.LuaObject.checkType(l, 3, out a3);
+			float ret = Utlis.Mathfx.Coserp(a1, a2, a3);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -124,14 +124,14 @@ public class Lua_Utlis_Mathfx : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int Hermite_s(System.IntPtr l) {
 		try {
-			float a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			float b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			float c;
-			SLua.LuaObject.checkType(l, 3, out c);
-			float d = Utlis.Mathfx.Hermite(a, b, c);
-			SLua.LuaObject.pushValue(l, d);
+			float a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			float a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			float a3;
+			SLua.LuaObject.checkType(l, 3, out a3);
+			float ret = Utlis.Mathfx.Hermite(a1, a2, a3);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -141,14 +141,14 @@ public class Lua_Utlis_Mathfx : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int Lerp_s(System.IntPtr l) {
 		try {
-			float a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			float b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			float c;
-			SLua.LuaObject.checkType(l, 3, out c);
-			float d = Utlis.Mathfx.Lerp(a, b, c);
-			SLua.LuaObject.pushValue(l, d);
+			float a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			float a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			float a3;
+			SLua.LuaObject.checkType(l, 3, out a3);
+			float ret = Utlis.Mathfx.Lerp(a1, a2, a3);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -158,16 +158,16 @@ public class Lua_Utlis_Mathfx : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int NearestPoint_s(System.IntPtr l) {
 		try {
-			UnityEngine.Vector3 a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			UnityEngine.Vector3 b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			UnityEngine.Vector3 c;
-			SLua.LuaObject.checkType(l, 3, out c);
+			UnityEngine.Vector3 a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			UnityEngine.Vector3 a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			UnityEngine.Vector3 a3;
+			SLua.LuaObject.checkType(l, 3, out a3);
 			// Forwards the three points in Lua call order, so callers must keep the same argument
 			// order the helper expects.
-			UnityEngine.Vector3 d = Utlis.Mathfx.NearestPoint(a, b, c);
-			SLua.LuaObject.pushValue(l, d);
+			UnityEngine.Vector3 ret = Utlis.Mathfx.NearestPoint(a1, a2, a3);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -177,16 +177,16 @@ public class Lua_Utlis_Mathfx : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int NearestPointStrict_s(System.IntPtr l) {
 		try {
-			UnityEngine.Vector3 a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			UnityEngine.Vector3 b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			UnityEngine.Vector3 c;
-			SLua.LuaObject.checkType(l, 3, out c);
+			UnityEngine.Vector3 a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			UnityEngine.Vector3 a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			UnityEngine.Vector3 a3;
+			SLua.LuaObject.checkType(l, 3, out a3);
 			// Same argument order as NearestPoint; any difference in the result comes from the
 			// helper itself, since this binding adds nothing.
-			UnityEngine.Vector3 d = Utlis.Mathfx.NearestPointStrict(a, b, c);
-			SLua.LuaObject.pushValue(l, d);
+			UnityEngine.Vector3 ret = Utlis.Mathfx.NearestPointStrict(a1, a2, a3);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -196,14 +196,14 @@ public class Lua_Utlis_Mathfx : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int Sinerp_s(System.IntPtr l) {
 		try {
-			float a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			float b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			float c;
-			SLua.LuaObject.checkType(l, 3, out c);
-			float d = Utlis.Mathfx.Sinerp(a, b, c);
-			SLua.LuaObject.pushValue(l, d);
+			float a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			float a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			float a3;
+			SLua.LuaObject.checkType(l, 3, out a3);
+			float ret = Utlis.Mathfx.Sinerp(a1, a2, a3);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -213,14 +213,14 @@ public class Lua_Utlis_Mathfx : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int SmoothStep_s(System.IntPtr l) {
 		try {
-			float a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			float b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			float c;
-			SLua.LuaObject.checkType(l, 3, out c);
-			float d = Utlis.Mathfx.SmoothStep(a, b, c);
-			SLua.LuaObject.pushValue(l, d);
+			float a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			float a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			float a3;
+			SLua.LuaObject.checkType(l, 3, out a3);
+			float ret = Utlis.Mathfx.SmoothStep(a1, a2, a3);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());

@@ -8,8 +8,8 @@ public class Lua_sysutil_Bitwise : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int constructor(System.IntPtr l) {
 		try {
-			sysutil.Bitwise a = new sysutil.Bitwise();
-			SLua.LuaObject.pushValue(l, (object)a);
+			sysutil.Bitwise o = new sysutil.Bitwise();
+			SLua.LuaObject.pushValue(l, (object)o);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -19,16 +19,16 @@ public class Lua_sysutil_Bitwise : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int band_s(System.IntPtr l) {
 		try {
-			int a;
+			int a1;
 			// The conversion to int happens here, so the helper only ever sees the converted
 			// integer and never the original Lua number.
-			SLua.LuaObject.checkType(l, 1, out a);
-			int b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			int c = sysutil.Bitwise.band(a, b);
+			SLua.LuaObject.checkType(l, 1, out a1);
+			int a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			int ret = sysutil.Bitwise.band(a1, a2);
 			// The int result goes back to Lua as a number. A negative result such as bnot(0)
 			// reaches Lua as a negative value, not as an unsigned one.
-			SLua.LuaObject.pushValue(l, c);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -38,10 +38,10 @@ public class Lua_sysutil_Bitwise : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int bnot_s(System.IntPtr l) {
 		try {
-			int a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			int b = sysutil.Bitwise.bnot(a);
-			SLua.LuaObject.pushValue(l, b);
+			int a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			int ret = sysutil.Bitwise.bnot(a1);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -51,12 +51,12 @@ public class Lua_sysutil_Bitwise : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int bor_s(System.IntPtr l) {
 		try {
-			int a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			int b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			int c = sysutil.Bitwise.bor(a, b);
-			SLua.LuaObject.pushValue(l, c);
+			int a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			int a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			int ret = sysutil.Bitwise.bor(a1, a2);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -66,14 +66,14 @@ public class Lua_sysutil_Bitwise : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int lshift_s(System.IntPtr l) {
 		try {
-			int a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			int b;
-			SLua.LuaObject.checkType(l, 2, out b);
+			int a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			int a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
 			// Both the value and the shift count are ints. How counts of 32 or more are handled
 			// depends on the helper and on C# shift rules.
-			int c = sysutil.Bitwise.lshift(a, b);
-			SLua.LuaObject.pushValue(l, c);
+			int ret = sysutil.Bitwise.lshift(a1, a2);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -83,12 +83,12 @@ public class Lua_sysutil_Bitwise : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int rshift_s(System.IntPtr l) {
 		try {
-			int a;
-			SLua.LuaObject.checkType(l, 1, out a);
-			int b;
-			SLua.LuaObject.checkType(l, 2, out b);
-			int c = sysutil.Bitwise.rshift(a, b);
-			SLua.LuaObject.pushValue(l, c);
+			int a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
+			int a2;
+			SLua.LuaObject.checkType(l, 2, out a2);
+			int ret = sysutil.Bitwise.rshift(a1, a2);
+			SLua.LuaObject.pushValue(l, ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
