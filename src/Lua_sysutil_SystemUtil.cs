@@ -7,8 +7,8 @@ public class Lua_sysutil_SystemUtil : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int constructor(System.IntPtr l) {
 		try {
-			sysutil.SystemUtil a = new sysutil.SystemUtil();
-			SLua.LuaObject.pushValue(l, (object)a);
+			sysutil.SystemUtil o = new sysutil.SystemUtil();
+			SLua.LuaObject.pushValue(l, (object)o);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -18,10 +18,10 @@ public class Lua_sysutil_SystemUtil : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int hashTable_s(System.IntPtr l) {
 		try {
-			System.Collections.Hashtable a = sysutil.SystemUtil.hashTable();
+			System.Collections.Hashtable ret = sysutil.SystemUtil.hashTable();
 			// The Hashtable goes to Lua as an object reference, so Lua code and C# code share the
 			// same table instance.
-			SLua.LuaObject.pushValue(l, (object)a);
+			SLua.LuaObject.pushValue(l, (object)ret);
 			return 1;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
@@ -31,10 +31,10 @@ public class Lua_sysutil_SystemUtil : SLua.LuaObject {
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
 	public static int copy_s(System.IntPtr l) {
 		try {
-			string a;
-			SLua.LuaObject.checkType(l, 1, out a);
+			string a1;
+			SLua.LuaObject.checkType(l, 1, out a1);
 			// Nothing is pushed, so the Lua call returns no values.
-			sysutil.SystemUtil.copy(a);
+			sysutil.SystemUtil.copy(a1);
 			return 0;
 		} catch (System.Exception e) {
 			LuaInterface.LuaDLL.luaL_error(l, e.ToString());
