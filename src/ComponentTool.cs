@@ -41,8 +41,7 @@ public class ComponentTool
             return null;
         }
 
-        GameObject parentObj = fromParent;
-        Transform trans = FindChild(parentObj.transform, objName);
+        Transform trans = FindChild(fromParent.transform, objName);
         if (null != trans)
         {
             return trans.gameObject;
