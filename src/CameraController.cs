@@ -82,15 +82,15 @@ public class CameraController : MonoBehaviour {
 		
     }
 
-	void OnPickCdEnd(MessageObject eb){
+	void OnPickCdEnd(MessageObject message){
 		mState = CameraState.Fast;
 	}
-	void OnPickCdStart(MessageObject eb){
+	void OnPickCdStart(MessageObject message){
 		mState = CameraState.Stopped;
 	}
 
-    void OnBlockClick( MessageObject eb ) {
-        var block = eb.MsgValue as Block;
+    void OnBlockClick( MessageObject message ) {
+        var block = message.MsgValue as Block;
         // isStarted makes only the first hittable click start scrolling; Reset clears it.
         if ( !isStarted && null != block && block.CanBeHit() ) {
             isStarted = true;
