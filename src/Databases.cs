@@ -34,8 +34,7 @@ public class Databases
     public static List<IDatabase> GetAllDatabases()
     {
         List<IDatabase> list = new List<IDatabase>();
-        // The order of this list is the order callers receive the tables; SpecialPowerDB is not
-        // added here.
+        // The order of this list is the order callers receive the tables.
         list.Add(LootDB);
         list.Add(RewardsDB);
         list.Add(SpecialPowerDB);
