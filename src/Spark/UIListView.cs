@@ -1051,7 +1051,6 @@ namespace Spark {
 		/// 计算所有Cell的位置
 		/// </summary>
 		private void buildCellPostion() {
-			int otherAxis = (m_Axis + 1) % 2;
 			int index = 0;
 			int lastIndex = m_Values.Count - 1;
 			Vector2 linePosition = Vector2.zero;
@@ -1063,7 +1062,7 @@ namespace Spark {
 
 			while (index <= lastIndex) {
 				lineSize[m_Axis] = 0;
-				lineSize[otherAxis] = 0;
+				lineSize[m_OtherAxis] = 0;
 
 				//计算当前行的数量和高度
 				int count = 0;
@@ -1089,13 +1088,13 @@ namespace Spark {
 					Value value = m_Values[dataIndex];
 					// The cross-axis offset builds up item sizes plus spacing within the line; the
 					// scroll-axis offset is the line start.
-					value.positon = new Vector2(lineSize[otherAxis], linePosition[m_Axis]);
+					value.positon = new Vector2(lineSize[m_OtherAxis], linePosition[m_Axis]);
 					if (value.cell != null) {
 						value.cell.dataIndex = dataIndex;
 						value.cell.SetPosition(value.positon.x, value.positon.y, m_Axis == 0);
 					}
 					line.values.Add(value);
-					lineSize[otherAxis] += m_Values[dataIndex].size[otherAxis] + m_Spacing[otherAxis];
+					lineSize[m_OtherAxis] += m_Values[dataIndex].size[m_OtherAxis] + m_Spacing[m_OtherAxis];
 					line.size[m_Axis] = Mathf.Max(line.size[m_Axis], value.size[m_Axis]);
 				}
 
@@ -1111,7 +1110,7 @@ namespace Spark {
 				linePosition[m_Axis] += lineSize[m_Axis];
 				m_ValueLines.Add(line);
 				contentSize[m_Axis] = linePosition[m_Axis] - m_Spacing[m_Axis];
-				contentSize[otherAxis] = Mathf.Max(lineSize[otherAxis], contentSize[otherAxis]);
+				contentSize[m_OtherAxis] = Mathf.Max(lineSize[m_OtherAxis], contentSize[m_OtherAxis]);
 				index += count;
 			}
 			m_ContentRect.max = contentSize;
@@ -1126,7 +1125,7 @@ namespace Spark {
 						Line line = m_ValueLines[i];
 						for (int j = 0; j < line.values.Count; j++) {
 							Value value = line.values[j];
-							float position = m_Movement == Movement.Vertical ? value.positon[m_Axis] : value.positon[otherAxis];
+							float position = m_Movement == Movement.Vertical ? value.positon[m_Axis] : value.positon[m_OtherAxis];
 							if (lastPosition == -1) {
 								lastPosition = position;
 							}

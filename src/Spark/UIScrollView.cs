@@ -397,7 +397,6 @@ namespace Spark
         private void MoveContentToPosition(Vector2 position)
         {
 
-            int cross = (m_Axis + 1) % 2;
 
            
 
@@ -428,7 +427,7 @@ namespace Spark
             }
             else
             {
-                offset = Mathf.Abs(v.positon[cross]) - Mathf.Abs(position[m_Axis]);
+                offset = Mathf.Abs(v.positon[m_OtherAxis]) - Mathf.Abs(position[m_Axis]);
                               
                 nextPage = position[m_Axis] < m_PrevPosition[m_Axis];
                
